@@ -1,0 +1,102 @@
+using System;
+using System.ServiceModel;
+using System.Linq.Expressions;
+
+namespace DORDANOR.Utils
+{
+    public class WcfHelper<TService>
+        where TService : class
+    {
+        /// <summary>
+        /// 执行 WCF 服务
+        /// </summary>
+        /// <typeparam name="TReturn"></typeparam>
+        /// <param name="operation"></param>
+        /// <returns></returns>
+        public static TReturn UseService<TReturn>(Expression<Func<TService, TReturn>> operation)
+        {
+            // "*" picks the single client endpoint in configuration; more than one endpoint of
+            // this contract makes this constructor throw.
+            var channelFactory = new ChannelFactory<TService>("*");
+            TService service = channelFactory.CreateChannel();
+            var clientChannel = (IClientChannel)service;
+            TReturn result = default(TReturn);
+            var url = channelFactory.Endpoint.ListenUri.ToString();
+            try
+            {
+                clientChannel.Open();
+                // The expression is compiled on every call.
+                result = operation.Compile().Invoke(service);
+                // A faulted channel cannot be closed gracefully, so it is left to the abort below.
+                if (clientChannel.State != CommunicationState.Faulted)
+                {
+                    clientChannel.Close();
+                }
+            }
+            catch (Exception ex)
+            {
+                // Any failure in the call is swallowed and the caller gets the default result
+                // below.
+                channelFactory.Abort();
+            }
+            finally
+            {
+                // Runs after a successful close too, where aborting a closed channel has no
+                // effect.
+                clientChannel.Abort();
+                clientChannel.Dispose();
+            }
+            if (result == null)
+            {
+                // A null result is replaced by a new instance, so TReturn needs a public
+                // parameterless constructor; string has none and throws here.
+                result = Activator.CreateInstance<TReturn>();
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// 执行 WCF 服务
+        /// </summary>
+        /// <param name="action"></param>
+        public static void UseService(Action<TService> action)
+        {
+            var channelFactory = new ChannelFactory<TService>("*");
+            TService service = channelFactory.CreateChannel();
+            ((IClientChannel)service).Open();
+            // An exception from the action leaves the channel open, since it sits outside the try.
+            action.Invoke(service);
+            try
+            {
+                ((IClientChannel)service).Close();
+            }
+            catch (Exception ex)
+            {
+                ((IClientChannel)service).Abort();
+            }
+        }
+        /// <summary>
+        /// 执行 WCF 服务
+        /// </summary>
+        public static void UseService()
+        {
+            // Only opens and closes a channel, so a failure to connect is silently ignored.
+            var channelFactory = new ChannelFactory<TService>("*");
+            var clientChannel = (IClientChannel)channelFactory.CreateChannel();
+            var url = channelFactory.Endpoint.ListenUri.ToString();
+            try
+            {
+                clientChannel.Open();
+                clientChannel.Close();
+            }
+            catch (Exception ex)
+            {
+            }
+            finally
+            {
+                clientChannel.Abort();
+                clientChannel.Dispose();
+            }
+        }
+    }
+}

@@ -1,0 +1,449 @@
+namespace DORDANOR.WinForm.Public
+{
+    using DORDANOR.Public;
+    using System;
+    using System.ComponentModel;
+    using System.Drawing;
+    using System.Windows.Forms;
+    using DORDANOR.GlobalError;
+    using DORDANOR.GlobalError.Enum;
+
+    /// <summary>
+    /// Paging bar that never computes page counts itself. The host fills a PageModel, passes it to
+    /// LoadPaging, and reloads its data when OnPageIndexChange fires.
+    /// </summary>
+    public class UCPaging : UserControl
+    {
+        private IContainer components;
+        private FlowLayoutPanel flowLayoutPanel1;
+        private Label lbIndexOf;
+        public Label lbMessage;
+        private Label lbTtlePagCount;
+        private PageModel _Page = new PageModel();
+        private Button picHomePage;
+        private Button picLastPage;
+        private Button picNextPage;
+        private Button picUpPage;
+        private TextBox txtPageSize;
+
+        public UCPaging()
+        {
+            this.InitializeComponent();
+        }
+
+        /// <summary>
+        /// The sender is the PageModel describing the requested page, not this control, so handlers
+        /// must cast sender to PageModel.
+        /// </summary>
+        public event EventHandler OnPageIndexChange;
+
+        private void btnHomePage_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (this._Page.PageIndex == 1)
+                {
+                    MessageBoxForm.ShowMessage("已经是第一页了！");
+                }
+                else
+                {
+                    this._Page.PageIndex = 1;
+                    if (this.OnPageIndexChange != null)
+                    {
+                        this.OnPageIndexChange(this._Page, e);
+                    }
+                }
+            }
+            catch (Exception exception)
+            {
+                LogHelper.Error(exception.Message, exception, RequestTypeEnum.WinForm);
+            }
+        }
+
+        private void btnLastPage_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // Using >= means a TotalPageCount of 0 also counts as the last page, so no event
+                // is raised when there are no records.
+                if (this._Page.PageIndex >= this._Page.TotalPageCount)
+                {
+                    MessageBoxForm.ShowMessage("已经是最后1页了！");
+                }
+                else
+                {
+                    this._Page.PageIndex = this._Page.TotalPageCount;
+                    this.lbIndexOf.Text = string.Format("{0}/{1}", this._Page.PageIndex, this._Page.TotalPageCount);
+                    if (this.OnPageIndexChange != null)
+                    {
+                        this.OnPageIndexChange(this._Page, e);
+                    }
+                }
+            }
+            catch (Exception exception)
+            {
+                LogHelper.Error(exception.Message, exception, RequestTypeEnum.WinForm);
+            }
+        }
+
+        private void btnNextPage_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (this._Page.PageIndex >= this._Page.TotalPageCount)
+                {
+                    MessageBoxForm.ShowMessage("已经是最后1页了！");
+                }
+                else
+                {
+                    if (this._Page.PageIndex < this._Page.TotalPageCount)
+                    {
+                        this._Page.PageIndex++;
+                    }
+                    else
+                    {
+                        this._Page.PageIndex = this._Page.TotalPageCount;
+                    }
+                    this.lbIndexOf.Text = string.Format("{0}/{1}", this._Page.PageIndex, this._Page.TotalPageCount);
+                    if (this.OnPageIndexChange != null)
+                    {
+                        this.OnPageIndexChange(this._Page, e);
+                    }
+                }
+            }
+            catch (Exception exception)
+            {
+                LogHelper.Error(exception.Message, exception, RequestTypeEnum.WinForm);
+            }
+        }
+
+        private void btnUpPage_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // The PageIndex getter never returns less than 1, so a stored index of 0 or below
+                // also takes this branch.
+                if (this._Page.PageIndex == 1)
+                {
+                    MessageBoxForm.ShowMessage("已经是第一页了！");
+                }
+                else
+                {
+                    if (this._Page.PageIndex > 1)
+                    {
+                        this._Page.PageIndex--;
+                    }
+                    else
+                    {
+                        this._Page.PageIndex = 1;
+                    }
+                    this.lbIndexOf.Text = string.Format("{0}/{1}", this._Page.PageIndex, this._Page.TotalPageCount);
+                    if (this.OnPageIndexChange != null)
+                    {
+                        this.OnPageIndexChange(this._Page, e);
+                    }
+                }
+            }
+            catch (Exception exception)
+            {
+                LogHelper.Error(exception.Message, exception, RequestTypeEnum.WinForm);
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (this.components != null))
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        /// <summary>
+        /// The panel flows right to left, so the first control added sits rightmost. Read left to
+        /// right, the bar shows lbMessage, the size box, lbTtlePagCount, then home, previous,
+        /// index, next and last.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.lbIndexOf = new Label();
+            this.flowLayoutPanel1 = new FlowLayoutPanel();
+            this.picLastPage = new Button();
+            this.picNextPage = new Button();
+            this.picUpPage = new Button();
+            this.picHomePage = new Button();
+            this.lbTtlePagCount = new Label();
+            this.txtPageSize = new TextBox();
+            this.lbMessage = new Label();
+            this.flowLayoutPanel1.SuspendLayout();
+            base.SuspendLayout();
+            this.lbIndexOf.Location = new Point(0x1b0, 3);
+            this.lbIndexOf.Margin = new Padding(3);
+            this.lbIndexOf.MaximumSize = new Size(50, 0x17);
+            this.lbIndexOf.MinimumSize = new Size(50, 0x17);
+            this.lbIndexOf.Name = "lbIndexOf";
+            this.lbIndexOf.Size = new Size(50, 0x17);
+            this.lbIndexOf.TabIndex = 7;
+            this.lbIndexOf.Text = "1/1";
+            this.lbIndexOf.TextAlign = ContentAlignment.MiddleCenter;
+            this.flowLayoutPanel1.Controls.Add(this.picLastPage);
+            this.flowLayoutPanel1.Controls.Add(this.picNextPage);
+            this.flowLayoutPanel1.Controls.Add(this.lbIndexOf);
+            this.flowLayoutPanel1.Controls.Add(this.picUpPage);
+            this.flowLayoutPanel1.Controls.Add(this.picHomePage);
+            this.flowLayoutPanel1.Controls.Add(this.lbTtlePagCount);
+            this.flowLayoutPanel1.Controls.Add(this.txtPageSize);
+            this.flowLayoutPanel1.Controls.Add(this.lbMessage);
+            this.flowLayoutPanel1.Dock = DockStyle.Fill;
+            this.flowLayoutPanel1.FlowDirection = FlowDirection.RightToLeft;
+            this.flowLayoutPanel1.Location = new Point(0, 0);
+            this.flowLayoutPanel1.Name = "flowLayoutPanel1";
+            this.flowLayoutPanel1.Size = new Size(550, 30);
+            this.flowLayoutPanel1.TabIndex = 10;
+            this.picLastPage.BackColor = Color.Transparent;
+            this.picLastPage.BackgroundImage = DORDANOR.WinForm.Public.Properties.Resources.尾页;
+            this.picLastPage.BackgroundImageLayout = ImageLayout.Stretch;
+            this.picLastPage.FlatAppearance.BorderSize = 0;
+            this.picLastPage.FlatStyle = FlatStyle.Flat;
+            this.picLastPage.Location = new Point(0x205, 3);
+            this.picLastPage.Margin = new Padding(3, 3, 10, 3);
+            this.picLastPage.Name = "picLastPage";
+            this.picLastPage.Size = new Size(0x17, 0x17);
+            this.picLastPage.TabIndex = 0x11;
+            this.picLastPage.UseVisualStyleBackColor = false;
+            this.picLastPage.Click += new EventHandler(this.btnLastPage_Click);
+            this.picNextPage.BackColor = Color.Transparent;
+            this.picNextPage.BackgroundImage = DORDANOR.WinForm.Public.Properties.Resources.下一页;
+            this.picNextPage.BackgroundImageLayout = ImageLayout.Stretch;
+            this.picNextPage.FlatAppearance.BorderSize = 0;
+            this.picNextPage.FlatStyle = FlatStyle.Flat;
+            this.picNextPage.Location = new Point(0x1e8, 3);
+            this.picNextPage.Name = "picNextPage";
+            this.picNextPage.Size = new Size(0x17, 0x17);
+            this.picNextPage.TabIndex = 0x10;
+            this.picNextPage.UseVisualStyleBackColor = false;
+            this.picNextPage.Click += new EventHandler(this.btnNextPage_Click);
+            this.picUpPage.BackColor = Color.Transparent;
+            this.picUpPage.BackgroundImage = DORDANOR.WinForm.Public.Properties.Resources.上一页;
+            this.picUpPage.BackgroundImageLayout = ImageLayout.Stretch;
+            this.picUpPage.FlatAppearance.BorderSize = 0;
+            this.picUpPage.FlatStyle = FlatStyle.Flat;
+            this.picUpPage.Location = new Point(0x193, 3);
+            this.picUpPage.Name = "picUpPage";
+            this.picUpPage.Size = new Size(0x17, 0x17);
+            this.picUpPage.TabIndex = 15;
+            this.picUpPage.UseVisualStyleBackColor = false;
+            this.picUpPage.Click += new EventHandler(this.btnUpPage_Click);
+            this.picHomePage.BackColor = Color.Transparent;
+            this.picHomePage.BackgroundImage = DORDANOR.WinForm.Public.Properties.Resources.首页;
+            this.picHomePage.BackgroundImageLayout = ImageLayout.Stretch;
+            this.picHomePage.FlatAppearance.BorderSize = 0;
+            this.picHomePage.FlatStyle = FlatStyle.Flat;
+            this.picHomePage.Location = new Point(0x176, 3);
+            this.picHomePage.Name = "picHomePage";
+            this.picHomePage.Size = new Size(0x17, 0x17);
+            this.picHomePage.TabIndex = 14;
+            this.picHomePage.UseVisualStyleBackColor = false;
+            this.picHomePage.Click += new EventHandler(this.btnHomePage_Click);
+            this.lbTtlePagCount.Location = new Point(0x10f, 3);
+            this.lbTtlePagCount.Margin = new Padding(3);
+            this.lbTtlePagCount.MinimumSize = new Size(0x61, 0x17);
+            this.lbTtlePagCount.Name = "lbTtlePagCount";
+            this.lbTtlePagCount.Size = new Size(0x61, 0x17);
+            this.lbTtlePagCount.TabIndex = 0;
+            this.lbTtlePagCount.Text = "条，共0页";
+            this.lbTtlePagCount.TextAlign = ContentAlignment.MiddleLeft;
+            this.txtPageSize.Location = new Point(240, 5);
+            this.txtPageSize.Margin = new Padding(3, 5, 3, 5);
+            this.txtPageSize.MaximumSize = new Size(0x19, 0x13);
+            this.txtPageSize.MaxLength = 3;
+            this.txtPageSize.MinimumSize = new Size(0x19, 0x13);
+            this.txtPageSize.Name = "txtPageSize";
+            this.txtPageSize.Size = new Size(0x19, 0x13);
+            this.txtPageSize.TabIndex = 1;
+            this.txtPageSize.Text = "50";
+            this.txtPageSize.TextAlign = HorizontalAlignment.Center;
+            this.txtPageSize.KeyDown += new KeyEventHandler(this.txtPageSize_KeyDown);
+            this.txtPageSize.KeyPress += new KeyPressEventHandler(this.txtPageSize_KeyPress);
+            this.lbMessage.AutoSize = true;
+            this.lbMessage.Location = new Point(130, 9);
+            this.lbMessage.Margin = new Padding(0, 9, 0, 0);
+            this.lbMessage.Name = "lbMessage";
+            this.lbMessage.Size = new Size(0x6b, 12);
+            this.lbMessage.TabIndex = 3;
+            this.lbMessage.Text = "共{0}条记录，每页";
+            this.lbMessage.TextAlign = ContentAlignment.MiddleRight;
+            base.AutoScaleMode = AutoScaleMode.None;
+            base.Controls.Add(this.flowLayoutPanel1);
+            base.MinimumSize = new Size(550, 30);
+            base.Name = "UCPaging";
+            base.Size = new Size(550, 30);
+            this.flowLayoutPanel1.ResumeLayout(false);
+            this.flowLayoutPanel1.PerformLayout();
+            base.ResumeLayout(false);
+        }
+
+        public void LoadPaging(PageModel page)
+        {
+            try
+            {
+                // Keeps a reference to the caller's model, so the page buttons change the host's
+                // own PageModel instance.
+                this._Page = page;
+                // With zero records, lbTtlePagCount keeps whatever text it had before.
+                if (this._Page.TotalCount > 0)
+                {
+                    // With TotalCount 120 and TotalPageCount 3, the bar reads "共120条记录，每页 [50]
+                    // 条，共3页". The 3 comes from the host.
+                    this.lbMessage.Text = "共" + this._Page.TotalCount + "条记录，每页";
+                    this.lbTtlePagCount.Text = "条，共" + this._Page.TotalPageCount + "页";
+                    this.lbIndexOf.Text = string.Format("{0}/{1}", _Page.PageIndex,_Page.TotalPageCount);
+                }
+                else
+                {
+                    this.lbMessage.Text = "没有找到任何相关信息";
+                    this.lbIndexOf.Text = string.Format("{0}/{1}", "0", "0");
+                }
+            }
+            catch (Exception exception)
+            {
+                LogHelper.Error(exception.Message, exception, RequestTypeEnum.WinForm);
+            }
+        }
+
+        private void txtPageSize_KeyDown(object sender, KeyEventArgs e)
+        {
+            try
+            {
+                if (e.KeyData == Keys.Return)
+                {
+                    if (string.IsNullOrEmpty(this.txtPageSize.Text.Trim()))
+                    {
+                        // An empty box becomes "1", so pressing Enter on an empty box requests a
+                        // page size of 1.
+                        this.txtPageSize.Text = "1";
+                    }
+                    // A typed "0" gives PageSize 0 and raises nothing.
+                    if ((this.PageSize > 0) && (this.OnPageIndexChange != null))
+                    {
+                        // A fresh model jumps back to page 1 with the new size. TotalCount is not
+                        // carried over, and _Page is left unchanged.
+                        PageModel pageModel = new PageModel {
+                            PageIndex = 1,
+                            PageSize = this.PageSize
+                        };
+                        this.OnPageIndexChange(pageModel, e);
+                    }
+                }
+            }
+            catch (Exception exception)
+            {
+                LogHelper.Error(exception.Message, exception, RequestTypeEnum.WinForm);
+            }
+        }
+
+        private void txtPageSize_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            IsMathChecked.NumberAccpter(sender, e, false);
+        }
+
+        [Description("每页显示条数"), Category("自定义属性"), Browsable(true), DefaultValue(50)]
+        public int PageSize
+        {
+            get
+            {
+                // Reads the text box rather than _Page. Empty text gives 0, and MaxLength 3 keeps
+                // typed sizes within 999.
+                return Convert.ToInt32(string.IsNullOrEmpty(this.txtPageSize.Text.Trim()) ? "0" : this.txtPageSize.Text.Trim());
+            }
+            set
+            {
+                this.txtPageSize.Text = value.ToString();
+                // Keeps the box and the current model in step. A later Page assignment or
+                // LoadPaging swaps in a model without copying this size.
+                this._Page.PageSize = value;
+            }
+        }
+
+        public PageModel Page
+        {
+            get
+            {
+                return this._Page;
+            }
+            set
+            {
+                // Does not redraw the labels; LoadPaging does that.
+                this._Page = value;
+            }
+        }
+
+        /// <summary>
+        /// TotalPageCount must be set by the caller; nothing here derives it from TotalCount and
+        /// PageSize.
+        /// </summary>
+        public class PageModel
+        {
+            private int pageIndex = 1;
+            private int pageSize = 50;
+            private int totalCount;
+            private int totalPageCount;
+
+            public int PageIndex
+            {
+                get
+                {
+                    // Values of 0 or below read as 1, though the stored value is kept.
+                    if (this.pageIndex > 0)
+                    {
+                        return this.pageIndex;
+                    }
+                    return 1;
+                }
+                set
+                {
+                    this.pageIndex = value;
+                }
+            }
+
+            /// <summary>
+            /// Internal, so code outside this assembly sets the size through UCPaging.PageSize.
+            /// </summary>
+            internal int PageSize
+            {
+                get
+                {
+                    return this.pageSize;
+                }
+                set
+                {
+                    this.pageSize = value;
+                }
+            }
+
+            public int TotalCount
+            {
+                get
+                {
+                    return this.totalCount;
+                }
+                set
+                {
+                    this.totalCount = value;
+                }
+            }
+
+            public int TotalPageCount
+            {
+                get
+                {
+                    return this.totalPageCount;
+                }
+                set
+                {
+                    this.totalPageCount = value;
+                }
+            }
+        }
+    }
+}
