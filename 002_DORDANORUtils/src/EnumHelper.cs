@@ -13,7 +13,7 @@ namespace DORDANOR.Utils
         /// </summary>
         /// <param name="obj">枚举值</param>
         /// <returns>枚举的Description</returns>
-        public static string GetEnumDescription(this Enum obj)
+        public static string GetEnumDescription(this System.Enum obj)
         {
             // Throws when the value has no DescriptionAttribute or is an undefined or combined
             // value with no matching field.

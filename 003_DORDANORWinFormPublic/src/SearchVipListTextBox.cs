@@ -14,6 +14,11 @@ using DORDANOR.GlobalError.Enum;
 namespace DORDANOR.WinForm.Public
 {
     /// <summary>
+    /// 会员选择事件
+    /// </summary>
+    public delegate void VipUserSelectChangeHandler(VipUser vipUser);
+
+    /// <summary>
     /// 会员查询控件
     /// </summary>
     public class SearchVipListTextBox : TextBox

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using DORDANOR.Public;
 using DORDANOR.Public.DictionaryService;
 using DORDANOR.Public.UserLoginService;
-using DORDANOR.Public.UserPermissionService;
 using DORDANOR.Utils;
 
 namespace DORDANOR.WinForm.Public
@@ -18,7 +17,7 @@ namespace DORDANOR.WinForm.Public
     /// Raised with the control itself as sender; read PaymentTypeID from it to get the new
     /// selection.
     /// </summary>
-    public delegate void SelectPaymentTypeChangeHandler(Control sender);
+    public delegate void SelectPaymentTypeChangeHandler(UCPaymentTypeComboBoxList sender);
 
     /// <summary>
     /// 付款类型LIST

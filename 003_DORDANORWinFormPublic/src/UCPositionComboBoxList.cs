@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DORDANOR.Public;
 using DORDANOR.Public.DictionaryService;
 using DORDANOR.Public.UserLoginService;
-using DORDANOR.Public.UserPermissionService;
 using DORDANOR.Utils;
 
 namespace DORDANOR.WinForm.Public

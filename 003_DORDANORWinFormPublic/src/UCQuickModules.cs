@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DORDANOR.Public;
 using DORDANOR.Public.DictionaryService;
 using DORDANOR.Public.UserLoginService;
-using DORDANOR.Public.UserPermissionService;
 using DORDANOR.Utils;
 
 

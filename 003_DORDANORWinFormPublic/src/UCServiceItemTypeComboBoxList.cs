@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using DORDANOR.Utils;
 using DORDANOR.Public.UserLoginService;
-using DORDANOR.Public.UserPermissionService;
 using DORDANOR.Public;
 using DORDANOR.Public.DictionaryService;
 using System.Threading;

@@ -245,6 +245,7 @@ namespace DORDANOR.WinForm.SysFunctionSet
             this.ucTopBorder.Name = "ucTopBorder";
             this.ucTopBorder.Size = new System.Drawing.Size(830, 30);
             this.ucTopBorder.TabIndex = 5;
+            this.ucTopBorder.CloseForm += new System.EventHandler(this.ucTopBorder_CloseForm);
             // 
             // FrmQuickModules
             // 

@@ -171,11 +171,9 @@ namespace DORDANOR.WinForm.SysUserPage.PageSet
             //激活
             foreach (Label mark in markPanel.Controls)
             {
-                // This match uses the raw Text, which includes the three leading spaces, while the
-                // loop below uses the trimmed Text. With the text CreatePage builds, tabName must
-                // carry those spaces to be found here, but then no trimmed text equals it below,
-                // so every page ends up hidden. If several tabs match, the last one wins.
-                if (mark != null && mark.Text == tabName)
+                // Both loops compare the trimmed Text, since CreatePage puts three leading spaces
+                // before the title. If several tabs match, the last one wins.
+                if (mark != null && mark.Text.Trim() == tabName)
                 {
                     UserPage.NowSelectMark = mark.Name;
                 }
