@@ -1,6 +1,7 @@
 using System;
 using System.ServiceModel;
 using System.Linq.Expressions;
+using System.Threading;
 
 namespace DORDANOR.Utils
 {
@@ -22,6 +23,11 @@ namespace DORDANOR.Utils
             var clientChannel = (IClientChannel)service;
             TReturn result = default(TReturn);
             var url = channelFactory.Endpoint.ListenUri.ToString();
+            // Mono's HTTP client resumes its awaits on the current synchronization context. On the
+            // UI thread, which this call blocks, the request would then wait until it times out, so
+            // the call runs without one.
+            var context = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
             try
             {
                 clientChannel.Open();
@@ -41,6 +47,7 @@ namespace DORDANOR.Utils
             }
             finally
             {
+                SynchronizationContext.SetSynchronizationContext(context);
                 // Runs after a successful close too, where aborting a closed channel has no
                 // effect.
                 clientChannel.Abort();

@@ -38,6 +38,9 @@ namespace DORDANOR.Server
         private static void Open(Type service, Type contract, string address)
         {
             ServiceHost host = new ServiceHost(service, new Uri(address));
+            // Answer on the server's own threads, not on the synchronization context of the thread
+            // that opened the host (a client's UI thread, when the host runs inside a client).
+            host.Description.Behaviors.Find<ServiceBehaviorAttribute>().UseSynchronizationContext = false;
             host.AddServiceEndpoint(contract, new BasicHttpBinding(), "");
             host.Open();
             Hosts.Add(host);

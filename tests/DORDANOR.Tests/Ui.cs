@@ -93,7 +93,7 @@ namespace DORDANOR.Tests
         /// Runs the action and pumps until the expected number of message boxes have opened, each
         /// closed at once (a box with a Cancel button so answers Cancel). Returns their texts.
         /// </summary>
-        public static List<string> Messages(Action action, int expected = 1, int timeoutMs = 5000)
+        public static List<string> Messages(Action action, int expected = 1, int timeoutMs = 3000)
         {
             List<string> messages = new List<string>();
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 20 };
@@ -109,7 +109,7 @@ namespace DORDANOR.Tests
             try
             {
                 action();
-                Pump(() => expected > 0 && messages.Count >= expected, expected > 0 ? timeoutMs : 300);
+                Pump(() => expected > 0 && messages.Count >= expected, timeoutMs);
             }
             finally
             {
@@ -121,7 +121,9 @@ namespace DORDANOR.Tests
 
         public static void Login()
         {
-            Assert.True(UserLoginMsg.UserLogin("admin", "admin123"));
+            bool ok = false;
+            List<string> messages = Messages(() => ok = UserLoginMsg.UserLogin("admin", "admin123"), 0, 0);
+            Assert.True(ok, "login refused: " + string.Join(" ", messages));
         }
     }
 }
