@@ -119,10 +119,38 @@ namespace DORDANOR.Tests
             return messages;
         }
 
-        public static void Login()
+        /// <summary>
+        /// Runs open, which shows a modal dialog of type T, and hands the dialog to act once it
+        /// shows; act must close it.
+        /// </summary>
+        public static void Dialog<T>(Action open, Action<T> act) where T : Form
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 20 };
+            timer.Tick += (s, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dialog != null)
+                {
+                    timer.Stop();
+                    act(dialog);
+                }
+            };
+            timer.Start();
+            try
+            {
+                open();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+        }
+
+        public static void Login(string loginName = "admin", string pwd = "admin123")
         {
             bool ok = false;
-            List<string> messages = Messages(() => ok = UserLoginMsg.UserLogin("admin", "admin123"), 0, 0);
+            List<string> messages = Messages(() => ok = UserLoginMsg.UserLogin(loginName, pwd), 0, 0);
             Assert.True(ok, "login refused: " + string.Join(" ", messages));
         }
     }
