@@ -40,7 +40,7 @@ namespace DORDANOR.WinForm.SysUserPage
         private UserControl CreateConsole()
         {
             UserControl console = new UserControl { BackColor = Color.White };
-            FlowLayoutPanel flpQuickModules = new FlowLayoutPanel { Name = "flpQuickModules", Dock = DockStyle.Fill, Padding = new Padding(20) };
+            FlowLayoutPanel flpQuickModules = new FlowLayoutPanel { Name = "flpQuickModules", Dock = DockStyle.Fill, Padding = new Padding(20, 40, 20, 20) };
             foreach (KeyValuePair<string, string> quickModule in UserLoginMsg.loginResult.QuickModuleList)
             {
                 UCQuickModules uc = new UCQuickModules();
@@ -49,7 +49,7 @@ namespace DORDANOR.WinForm.SysUserPage
                 uc.clickQuickmodules += OpenModule;
                 flpQuickModules.Controls.Add(uc);
             }
-            LinkLabel lnkQuickModules = new LinkLabel { Name = "lnkQuickModules", Text = "设置常用功能", Dock = DockStyle.Top, Padding = new Padding(20, 0, 0, 0), Height = 30, TextAlign = ContentAlignment.MiddleLeft };
+            LinkLabel lnkQuickModules = new LinkLabel { Name = "lnkQuickModules", Text = "设置常用功能", AutoSize = true, Location = new Point(20, 10) };
             lnkQuickModules.LinkClicked += (sender, e) =>
             {
                 using (FrmQuickModules frmQuickModules = new FrmQuickModules())
@@ -57,8 +57,8 @@ namespace DORDANOR.WinForm.SysUserPage
                     frmQuickModules.ShowDialog();
                 }
             };
-            console.Controls.Add(flpQuickModules);
             console.Controls.Add(lnkQuickModules);
+            console.Controls.Add(flpQuickModules);
             return console;
         }
 
