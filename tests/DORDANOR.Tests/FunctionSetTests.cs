@@ -88,10 +88,12 @@ namespace DORDANOR.Tests
         {
             FrmQuickModules form = new FrmQuickModules();
             form.Show();
+            Assert.True(Ui.Pump(() => Boxes(form).Count == 13));
             Ui.Find<Button>(form, "btnCancel").PerformClick();
             Assert.True(form.IsDisposed);
             form = new FrmQuickModules();
             form.Show();
+            Assert.True(Ui.Pump(() => Boxes(form).Count == 13));
             Ui.Find<Button>(Ui.Find<UCTopBorder>(form, "ucTopBorder"), "btnClose").PerformClick();
             Assert.True(form.IsDisposed);
         }

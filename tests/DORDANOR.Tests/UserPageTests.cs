@@ -30,7 +30,15 @@ namespace DORDANOR.Tests
                 FlowLayoutPanel tiles = Ui.Find<FlowLayoutPanel>(page, "flpQuickModules");
                 Assert.Equal(UserLoginMsg.loginResult.QuickModuleList.Keys, tiles.Controls.Cast<Control>().Select(c => c.Name));
                 Assert.Equal("权限设置", ((UCQuickModules)tiles.Controls["B00030"]).lbMain.Text);
-                Assert.NotNull(Ui.Find<LinkLabel>(page, "lnkQuickModules"));
+                LinkLabel link = Ui.Find<LinkLabel>(page, "lnkQuickModules");
+                bool opened = false;
+                Ui.Dialog<FrmQuickModules>(() => Ui.Raise(link, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(link.Links[0])), d =>
+                {
+                    opened = d.Modal;
+                    Ui.Pump(() => Ui.Find<FlowLayoutPanel>(d, "flpVip").Controls.Count > 0);
+                    d.Close();
+                });
+                Assert.True(opened);
             }
             Assert.Equal(new[] { "登录账号或密码错误，或账号已禁用！" }, Ui.Messages(() => Assert.False(UserLoginMsg.UserLogin("admin", "bad"))));
             Assert.Equal(new[] { "登录账号或密码错误，或账号已禁用！" }, Ui.Messages(() => Assert.False(UserLoginMsg.UserLogin("leaver", "123456"))));
