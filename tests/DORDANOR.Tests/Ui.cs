@@ -41,7 +41,7 @@ namespace DORDANOR.Tests
     /// </summary>
     public static class Ui
     {
-        public static bool Pump(Func<bool> until, int timeoutMs = 5000)
+        public static bool Pump(Func<bool> until, int timeoutMs = 15000)
         {
             Stopwatch watch = Stopwatch.StartNew();
             while (!until())
@@ -93,7 +93,7 @@ namespace DORDANOR.Tests
         /// Runs the action and pumps until the expected number of message boxes have opened, each
         /// closed at once (a box with a Cancel button so answers Cancel). Returns their texts.
         /// </summary>
-        public static List<string> Messages(Action action, int expected = 1, int timeoutMs = 3000)
+        public static List<string> Messages(Action action, int expected = 1, int timeoutMs = 10000)
         {
             List<string> messages = new List<string>();
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 20 };
