@@ -22,7 +22,7 @@ namespace DORDANOR.WinForm.SysFunctionSet
         {
             try
             {
-                SetCheckedList();
+                BeginInvoke(new MethodInvoker(SetCheckedList));
             }
             catch (Exception)
             {

@@ -1180,6 +1180,7 @@ namespace DORDANOR.WinForm.SysFunctionSet
 			this.Controls.Add( this.groupBox3 );
 			this.Name = "UCFunctionSet";
 			this.Size = new System.Drawing.Size( 825 , 545 );
+			this.Load += new System.EventHandler( this.UCFunctionSet_Load );
 			this.VisibleChanged += new System.EventHandler( this.UCFunctionSet_VisibleChanged );
 			this.MSMain.ResumeLayout( false );
 			this.MSMain.PerformLayout();

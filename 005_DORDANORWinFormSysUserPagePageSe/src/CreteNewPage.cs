@@ -188,8 +188,8 @@ namespace DORDANOR.WinForm.SysUserPage.PageSet
             BodyPanel.Tag = true;
             ShowUserControl.Dock = DockStyle.Fill;
             ShowUserControl.Show();
-            BodyPanel.Controls.Add(ShowUserControl);
             MdiPanel.Controls.Add(BodyPanel);
+            BodyPanel.Controls.Add(ShowUserControl);
         }
     }
 }
