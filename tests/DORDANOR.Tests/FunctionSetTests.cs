@@ -288,7 +288,7 @@ namespace DORDANOR.Tests
             }
         }
 
-        private static List<CheckBox> Boxes(Form form)
+        internal static List<CheckBox> Boxes(Form form)
         {
             return Ui.Find<GroupBox>(form, "gbChecked").Controls.OfType<FlowLayoutPanel>().SelectMany(p => p.Controls.Cast<CheckBox>()).ToList();
         }

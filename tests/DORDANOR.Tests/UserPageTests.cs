@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DORDANOR.Public;
@@ -30,14 +32,8 @@ namespace DORDANOR.Tests
                 FlowLayoutPanel tiles = Ui.Find<FlowLayoutPanel>(page, "flpQuickModules");
                 Assert.Equal(UserLoginMsg.loginResult.QuickModuleList.Keys, tiles.Controls.Cast<Control>().Select(c => c.Name));
                 Assert.Equal("权限设置", ((UCQuickModules)tiles.Controls["B00030"]).lbMain.Text);
-                LinkLabel link = Ui.Find<LinkLabel>(page, "lnkQuickModules");
                 bool opened = false;
-                Ui.Dialog<FrmQuickModules>(() => Ui.Raise(link, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(link.Links[0])), d =>
-                {
-                    opened = d.Modal;
-                    Ui.Pump(() => Ui.Find<FlowLayoutPanel>(d, "flpVip").Controls.Count > 0);
-                    d.Close();
-                });
+                OpenQuickModules(page, d => opened = d.Modal);
                 Assert.True(opened);
             }
             Assert.Equal(new[] { "登录账号或密码错误，或账号已禁用！" }, Ui.Messages(() => Assert.False(UserLoginMsg.UserLogin("admin", "bad"))));
@@ -54,8 +50,10 @@ namespace DORDANOR.Tests
                 Label tab = Tabs(page)[1];
                 Assert.Equal("权限设置", tab.Text.Trim());
                 Assert.Equal(tab.Name, UserPage.NowSelectMark);
-                Assert.IsType<UCFunctionSet>(Body(page, tab).Controls[0]);
+                UCFunctionSet set = Assert.IsType<UCFunctionSet>(Body(page, tab).Controls[0]);
                 Assert.True(Body(page, tab).Visible);
+                Assert.True(Ui.Pump(() => Ui.Find<DataGridView>(set, "dgvLoginName").Rows.Count >= 3 && Ui.Find<DataGridView>(set, "dgvRoles").Rows.Count >= 2));
+                Assert.True(Ui.Find<SplitContainer>(set, "splitContainer1").Right <= Ui.Find<GroupBox>(set, "groupBox3").Left);
                 Assert.False(Body(page, Tabs(page)[0]).Visible);
 
                 Ui.Click(Tabs(page)[0]);
@@ -78,6 +76,12 @@ namespace DORDANOR.Tests
                 Assert.Equal(console.Name, UserPage.NowSelectMark);
                 Assert.True(Body(page, console).Visible);
                 Assert.False(Body(page, Tabs(page)[1]).Visible);
+
+                // The quick-function dialog opened afterwards builds its checkboxes on the UI thread.
+                List<CheckBox> boxes = null;
+                OpenQuickModules(page, d => boxes = FunctionSetTests.Boxes(d));
+                Assert.Equal(13, boxes.Count);
+                Assert.All(boxes, b => Assert.False(b.InvokeRequired));
             }
         }
 
@@ -120,6 +124,21 @@ namespace DORDANOR.Tests
             page.Show();
             Application.DoEvents();
             return page;
+        }
+
+        /// <summary>
+        /// Opens FrmQuickModules by the console's link, hands it to act once its checkboxes are
+        /// loaded, and closes it.
+        /// </summary>
+        private static void OpenQuickModules(UserPage page, Action<FrmQuickModules> act)
+        {
+            LinkLabel link = Ui.Find<LinkLabel>(page, "lnkQuickModules");
+            Ui.Dialog<FrmQuickModules>(() => Ui.Raise(link, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(link.Links[0])), d =>
+            {
+                Ui.Pump(() => Ui.Find<FlowLayoutPanel>(d, "flpVip").Controls.Count > 0);
+                act(d);
+                d.Close();
+            });
         }
 
         private static void OpenFunctionSet(UserPage page)
