@@ -41,22 +41,23 @@ namespace DORDANOR.Utils
             }
             catch (Exception ex)
             {
-                // Any failure in the call is swallowed and the caller gets the default result
-                // below.
+                // A failure in the call is passed on to the caller.
                 channelFactory.Abort();
+                throw;
             }
             finally
             {
                 SynchronizationContext.SetSynchronizationContext(context);
-                // Runs after a successful close too, where aborting a closed channel has no
-                // effect.
+                // Runs after a successful close too, where aborting a closed channel or factory
+                // has no effect beyond releasing it.
                 clientChannel.Abort();
                 clientChannel.Dispose();
+                channelFactory.Abort();
             }
-            if (result == null)
+            if (result == null && typeof(TReturn).GetConstructor(Type.EmptyTypes) != null)
             {
-                // A null result is replaced by a new instance, so TReturn needs a public
-                // parameterless constructor; string has none and throws here.
+                // A null result is replaced by a new instance where TReturn has a public
+                // parameterless constructor; a string stays null.
                 result = Activator.CreateInstance<TReturn>();
             }
             return result;
@@ -71,15 +72,20 @@ namespace DORDANOR.Utils
             var channelFactory = new ChannelFactory<TService>("*");
             TService service = channelFactory.CreateChannel();
             ((IClientChannel)service).Open();
-            // An exception from the action leaves the channel open, since it sits outside the try.
-            action.Invoke(service);
             try
             {
+                action.Invoke(service);
                 ((IClientChannel)service).Close();
             }
             catch (Exception ex)
             {
+                // The channel is aborted and the failure is passed on to the caller.
                 ((IClientChannel)service).Abort();
+                throw;
+            }
+            finally
+            {
+                channelFactory.Abort();
             }
         }
         /// <summary>

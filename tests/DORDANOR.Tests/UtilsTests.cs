@@ -13,6 +13,9 @@ namespace DORDANOR.Tests
     {
         [OperationContract]
         EchoReply Echo(string text);
+
+        [OperationContract]
+        string Find(string text);
     }
 
     [DataContract]
@@ -27,6 +30,11 @@ namespace DORDANOR.Tests
         {
             return new EchoReply { Text = text.ToUpper() };
         }
+
+        public string Find(string text)
+        {
+            return null;
+        }
     }
 
     public enum PayKind
@@ -38,7 +46,7 @@ namespace DORDANOR.Tests
     public class UtilsTests
     {
         [Fact]
-        public void WcfHelperCallsTheServiceAndFallsBackToAnEmptyReply()
+        public void WcfHelperCallsTheServiceAndPassesOnAFailure()
         {
             ServiceHost host = new ServiceHost(typeof(EchoService), new Uri("http://127.0.0.1:8733/Echo"));
             host.AddServiceEndpoint(typeof(IEchoService), new BasicHttpBinding(), "");
@@ -46,14 +54,20 @@ namespace DORDANOR.Tests
             try
             {
                 Assert.Equal("ABC", WcfHelper<IEchoService>.UseService(a => a.Echo("abc")).Text);
+                Assert.Null(WcfHelper<IEchoService>.UseService(a => a.Find("abc")));
+                IEchoService channel = null;
+                Assert.Throws<InvalidOperationException>(() => WcfHelper<IEchoService>.UseService((Action<IEchoService>)(a =>
+                {
+                    channel = a;
+                    throw new InvalidOperationException();
+                })));
+                Assert.NotEqual(CommunicationState.Opened, ((IClientChannel)channel).State);
             }
             finally
             {
                 host.Close();
             }
-            EchoReply reply = WcfHelper<IEchoService>.UseService(a => a.Echo("abc"));
-            Assert.NotNull(reply);
-            Assert.Null(reply.Text);
+            Assert.ThrowsAny<CommunicationException>(() => WcfHelper<IEchoService>.UseService(a => a.Echo("abc")));
         }
 
         [Fact]

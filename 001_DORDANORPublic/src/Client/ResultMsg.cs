@@ -19,7 +19,7 @@ namespace DORDANOR.Public
     public static class ResultMsgController
     {
         /// <summary>
-        /// 成功返回 true；失败时提示服务端信息并返回 false。没有结果（调用失败，WcfHelper 返回了空响应）时记录日志并返回 false。
+        /// 成功返回 true；失败时提示服务端信息并返回 false。没有结果（服务端返回了空的处理结果）时记录日志并返回 false。
         /// </summary>
         public static bool ParsingResultMsg(ResultMsg resultMsg)
         {
