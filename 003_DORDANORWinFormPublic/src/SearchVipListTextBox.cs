@@ -525,6 +525,7 @@ namespace DORDANOR.WinForm.Public
             this.dgvVipUserList.CellDoubleClick += new DataGridViewCellEventHandler(this.dgvVipUserList_CellDoubleClick);
             this.dgvVipUserList.Enter += new EventHandler(this.dgvVipUserList_Enter);
             this.dgvVipUserList.KeyDown += new KeyEventHandler(this.dgvVipUserList_KeyDown);
+            this.dgvVipUserList.Leave += (sender, e) => this.SearchVipListTextBox_Leave(this, e);
             // 
             // VIpName
             // 

@@ -89,25 +89,33 @@ namespace DORDANOR.WinForm.Public
             {
                 ThreadStart t = new ThreadStart(() =>
                 {
-                    // Invoke runs the whole body on the UI thread, the service call included, and
-                    // the worker thread waits until it finishes.
-                    this.Invoke(new ThreadStart(() =>
+                    // The service call runs on the worker thread; Invoke runs only the filling of
+                    // the boxes on the UI thread. A failure, or a control disposed meanwhile, is
+                    // logged here.
+                    try
                     {
                         GetAreaListRequest req = new GetAreaListRequest();
                         req.reqModel = new GetAreaListReqModel();
 
                         GetAreaListResponse res = WcfHelper<IDictionaryService>.UseService<GetAreaListResponse>(a => a.GetAreaList(req));
-                        // Both the list and the boxes are replaced only when the result parses as
-                        // a success. Otherwise they keep their placeholders.
-                        if (ResultMsgController.ParsingResultMsg(res.GetAreaListResult))
+                        this.Invoke(new ThreadStart(() =>
                         {
-                            this._AreaList = res.resModel.AreaList.ToList<Area>();
-                            // Provinces must be filled before SetDefaultArea runs, because it
-                            // searches the province items first.
-                            this.SetProvinceList();  //设置省
-                            this.SetDefaultArea();   //设置默认显示--具体到区
-                        }
-                    }));
+                            // Both the list and the boxes are replaced only when the result parses as
+                            // a success. Otherwise they keep their placeholders.
+                            if (ResultMsgController.ParsingResultMsg(res.GetAreaListResult))
+                            {
+                                this._AreaList = res.resModel.AreaList.ToList<Area>();
+                                // Provinces must be filled before SetDefaultArea runs, because it
+                                // searches the province items first.
+                                this.SetProvinceList();  //设置省
+                                this.SetDefaultArea();   //设置默认显示--具体到区
+                            }
+                        }));
+                    }
+                    catch (Exception ex)
+                    {
+                        DORDANOR.GlobalError.LogHelper.Error(ex.Message, ex);
+                    }
                 });
                 Thread workThread = new Thread(t);
                 workThread.Start();

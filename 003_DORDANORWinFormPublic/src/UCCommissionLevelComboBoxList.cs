@@ -20,7 +20,7 @@ namespace DORDANOR.WinForm.Public
         private String defaultItemText = "全部";
         #endregion
 
-        [Browsable(true), Description("默认选择项第一项文本"), Category("自定义属性"), DefaultValue("defaultItemText")]
+        [Browsable(true), Description("默认选择项第一项文本"), Category("自定义属性"), DefaultValue("全部")]
         public string DefaultItemText
         {
             get { return defaultItemText; }
@@ -79,9 +79,9 @@ namespace DORDANOR.WinForm.Public
             {
                 ThreadStart t = new ThreadStart(() =>
                 {
-                    // The whole body, including the service call, runs on the UI thread through
-                    // Invoke, and the worker thread only waits.
-                    this.Invoke(new ThreadStart(() =>
+                    // The service call runs on the worker thread and only the list changes run on
+                    // the UI thread through Invoke. A failure is logged here.
+                    try
                     {
                         GetCommissionLevelBasisListRequest req = new GetCommissionLevelBasisListRequest();
                         req.reqModel = new GetCommissionLevelBasisListReqModel();
@@ -90,40 +90,47 @@ namespace DORDANOR.WinForm.Public
                         req.reqModel.CompanyID = UserLoginMsg.loginResult.CompanyID;
                         req.reqModel.Status = "T";
                         GetCommissionLevelBasisListResponse res = WcfHelper<IDictionaryService>.UseService<GetCommissionLevelBasisListResponse>(a => a.GetCommissionLevelBasisList(req));
-                        if (ResultMsgController.ParsingResultMsg(res.GetCommissionLevelBasisListResult))
+                        this.Invoke(new ThreadStart(() =>
                         {
-                            cbCommissionLevelList.Items.Clear();
-                            cbCommissionLevelList.DisplayMember = "CommissionLevelName";
-                            cbCommissionLevelList.ValueMember = "CommissionLevelID";
-
-                            // The leading item has ID 0, so a CommissionLevelID of 0 means this
-                            // default entry, for example "全部".
-                            cbCommissionLevelList.Items.Add(new CommissionLevelBasis()
+                            if (ResultMsgController.ParsingResultMsg(res.GetCommissionLevelBasisListResult))
                             {
-                                CommissionLevelName = defaultItemText,
-                                CommissionLevelID = 0
-                            });
+                                cbCommissionLevelList.Items.Clear();
+                                cbCommissionLevelList.DisplayMember = "CommissionLevelName";
+                                cbCommissionLevelList.ValueMember = "CommissionLevelID";
 
-                            foreach (CommissionLevelBasis commissionLevelBasis in res.resModel.CommissionLevelBasisList)
-                            {
-                                // Items.Add returns the index of the new item, so the stored ID
-                                // can be selected without searching.
-                                var lastInsert = cbCommissionLevelList.Items.Add(commissionLevelBasis);
-                                //设置默认项
-                                if (commissionLevelBasis.CommissionLevelID == _CommissionLevelID)
+                                // The leading item has ID 0, so a CommissionLevelID of 0 means this
+                                // default entry, for example "全部".
+                                cbCommissionLevelList.Items.Add(new CommissionLevelBasis()
                                 {
-                                    cbCommissionLevelList.SelectedIndex = lastInsert;
+                                    CommissionLevelName = defaultItemText,
+                                    CommissionLevelID = 0
+                                });
+
+                                foreach (CommissionLevelBasis commissionLevelBasis in res.resModel.CommissionLevelBasisList)
+                                {
+                                    // Items.Add returns the index of the new item, so the stored ID
+                                    // can be selected without searching.
+                                    var lastInsert = cbCommissionLevelList.Items.Add(commissionLevelBasis);
+                                    //设置默认项
+                                    if (commissionLevelBasis.CommissionLevelID == _CommissionLevelID)
+                                    {
+                                        cbCommissionLevelList.SelectedIndex = lastInsert;
+                                    }
                                 }
                             }
-                        }
-                        // If no loaded entry matched the stored ID, the leading default item is
-                        // selected.
-                        if (cbCommissionLevelList.SelectedIndex < 0)
-                        {
-                            cbCommissionLevelList.SelectedIndex = 0;
-                        }
-                        SetDefault();
-                    }));
+                            // If no loaded entry matched the stored ID, the leading default item is
+                            // selected.
+                            if (cbCommissionLevelList.SelectedIndex < 0 && cbCommissionLevelList.Items.Count > 0)
+                            {
+                                cbCommissionLevelList.SelectedIndex = 0;
+                            }
+                            SetDefault();
+                        }));
+                    }
+                    catch (Exception ex)
+                    {
+                        LogHelper.Error(ex.Message, ex, RequestTypeEnum.WCF);
+                    }
                 });
                 Thread workThread = new Thread(t);
                 workThread.Start();

@@ -20,7 +20,7 @@ namespace DORDANOR.WinForm.Public
         private String defaultItemText = "全部";
         #endregion
 
-        [Browsable(true), Description("默认选择项第一项文本"), Category("自定义属性"), DefaultValue("defaultItemText")]
+        [Browsable(true), Description("默认选择项第一项文本"), Category("自定义属性"), DefaultValue("全部")]
         public string DefaultItemText
         {
             get { return defaultItemText; }
@@ -76,47 +76,54 @@ namespace DORDANOR.WinForm.Public
             {
                 ThreadStart t = new ThreadStart(() =>
                 {
-                    // The whole body, including the service call, runs on the UI thread through
-                    // Invoke, and the worker thread only waits.
-                    this.Invoke(new ThreadStart(() =>
+                    // The service call runs on the worker thread and only the list changes run on
+                    // the UI thread through Invoke. A failure is logged here.
+                    try
                     {
                         GetCommissionPatternListRequest req = new GetCommissionPatternListRequest();
                         req.reqModel = new GetCommissionPatternListReqModel();
                         GetCommissionPatternListResponse res = WcfHelper<IDictionaryService>.UseService<GetCommissionPatternListResponse>(a => a.GetCommissionPatternList(req));
-                        if (ResultMsgController.ParsingResultMsg(res.GetCommissionPatternListResult))
+                        this.Invoke(new ThreadStart(() =>
                         {
-                            cbCommissionPatternList.Items.Clear();
-                            cbCommissionPatternList.DisplayMember = "CommissionPatternName";
-                            cbCommissionPatternList.ValueMember = "CommissionPatternID";
-
-                            // The leading item has ID 0, so a CommissionPatternID of 0 means this
-                            // default entry, for example "全部".
-                            cbCommissionPatternList.Items.Add(new CommissionPattern()
+                            if (ResultMsgController.ParsingResultMsg(res.GetCommissionPatternListResult))
                             {
-                                CommissionPatternName = defaultItemText,
-                                CommissionPatternID = 0
-                            });
+                                cbCommissionPatternList.Items.Clear();
+                                cbCommissionPatternList.DisplayMember = "CommissionPatternName";
+                                cbCommissionPatternList.ValueMember = "CommissionPatternID";
 
-                            foreach (CommissionPattern commissionPattern in res.resModel.CommissionPatternList)
-                            {
-                                // Items.Add returns the index of the new item, so the stored ID
-                                // can be selected without searching.
-                                var lastInsert = cbCommissionPatternList.Items.Add(commissionPattern);
-                                //设置默认项
-                                if (commissionPattern.CommissionPatternID == _CommissionPatternID)
+                                // The leading item has ID 0, so a CommissionPatternID of 0 means this
+                                // default entry, for example "全部".
+                                cbCommissionPatternList.Items.Add(new CommissionPattern()
                                 {
-                                    cbCommissionPatternList.SelectedIndex = lastInsert;
+                                    CommissionPatternName = defaultItemText,
+                                    CommissionPatternID = 0
+                                });
+
+                                foreach (CommissionPattern commissionPattern in res.resModel.CommissionPatternList)
+                                {
+                                    // Items.Add returns the index of the new item, so the stored ID
+                                    // can be selected without searching.
+                                    var lastInsert = cbCommissionPatternList.Items.Add(commissionPattern);
+                                    //设置默认项
+                                    if (commissionPattern.CommissionPatternID == _CommissionPatternID)
+                                    {
+                                        cbCommissionPatternList.SelectedIndex = lastInsert;
+                                    }
                                 }
                             }
-                        }
-                        // If no loaded entry matched the stored ID, the leading default item is
-                        // selected.
-                        if (cbCommissionPatternList.SelectedIndex < 0)
-                        {
-                            cbCommissionPatternList.SelectedIndex = 0;
-                        }
-                        SetDefault();
-                    }));
+                            // If no loaded entry matched the stored ID, the leading default item is
+                            // selected.
+                            if (cbCommissionPatternList.SelectedIndex < 0 && cbCommissionPatternList.Items.Count > 0)
+                            {
+                                cbCommissionPatternList.SelectedIndex = 0;
+                            }
+                            SetDefault();
+                        }));
+                    }
+                    catch (Exception ex)
+                    {
+                        LogHelper.Error(ex.Message, ex, RequestTypeEnum.WCF);
+                    }
                 });
                 Thread workThread = new Thread(t);
                 workThread.Start();

@@ -38,7 +38,7 @@ namespace DORDANOR.WinForm.Public
             this.InitializeComponent();
         }
 
-        [DefaultValue("defaultItemText"), Category("自定义属性"), Description("默认选择项第一项文本"), Browsable(true)]
+        [DefaultValue("全部"), Category("自定义属性"), Description("默认选择项第一项文本"), Browsable(true)]
         public string DefaultItemText
         {
             get
@@ -130,43 +130,51 @@ namespace DORDANOR.WinForm.Public
         {
             try
             {
-                // Invoke runs the body on the UI thread, where the combo box may be touched. The
-                // catch below sees only errors from starting the thread.
+                // The service call runs on the worker thread; Invoke runs the list changes on the
+                // UI thread, where the combo box may be touched. A failure is logged by the inner
+                // catch; the outer one sees only errors from starting the thread.
                 new Thread(new ThreadStart(delegate {
-                    base.Invoke(new ThreadStart(delegate {
+                    try
+                    {
                         GetCommissionTypeListRequest request = new GetCommissionTypeListRequest();
                         request.reqModel = new GetCommissionTypeListReqModel();
                         GetCommissionTypeListResponse res = WcfHelper<IDictionaryService>.UseService<GetCommissionTypeListResponse>(a => a.GetCommissionTypeList(request));
-                        // On a reply that is not a success, the items already in the list are
-                        // kept.
-                        if (ResultMsgController.ParsingResultMsg(res.GetCommissionTypeListResult))
-                        {
-                            this.cbCommissionTypeList.Items.Clear();
-                            this.cbCommissionTypeList.DisplayMember = "CommissionTypeName";
-                            this.cbCommissionTypeList.ValueMember = "CommissionTypeID";
-                            // Added before the service items, so after a successful load index 0
-                            // is always the "all" entry.
-                            this.cbCommissionTypeList.Items.Add(new CommissionType { CommissionTypeName = this.defaultItemText, CommissionTypeID = 0L });
-                            foreach (CommissionType item in res.resModel.CommissionTypeList)
+                        base.Invoke(new ThreadStart(delegate {
+                            // On a reply that is not a success, the items already in the list are
+                            // kept.
+                            if (ResultMsgController.ParsingResultMsg(res.GetCommissionTypeListResult))
                             {
-                                int index = this.cbCommissionTypeList.Items.Add(item);
-                                // Example: stored id 7 and service ids 3, 7, 9 give the items all,
-                                // 3, 7, 9 with index 2 selected. If an id appears twice, the last
-                                // match wins.
-                                if (item.CommissionTypeID == this._CommissionTypeID)
+                                this.cbCommissionTypeList.Items.Clear();
+                                this.cbCommissionTypeList.DisplayMember = "CommissionTypeName";
+                                this.cbCommissionTypeList.ValueMember = "CommissionTypeID";
+                                // Added before the service items, so after a successful load index 0
+                                // is always the "all" entry.
+                                this.cbCommissionTypeList.Items.Add(new CommissionType { CommissionTypeName = this.defaultItemText, CommissionTypeID = 0L });
+                                foreach (CommissionType item in res.resModel.CommissionTypeList)
                                 {
-                                    this.cbCommissionTypeList.SelectedIndex = index;
+                                    int index = this.cbCommissionTypeList.Items.Add(item);
+                                    // Example: stored id 7 and service ids 3, 7, 9 give the items all,
+                                    // 3, 7, 9 with index 2 selected. If an id appears twice, the last
+                                    // match wins.
+                                    if (item.CommissionTypeID == this._CommissionTypeID)
+                                    {
+                                        this.cbCommissionTypeList.SelectedIndex = index;
+                                    }
                                 }
                             }
-                        }
-                        // When the stored id was not found, index 0 is chosen. The change event
-                        // then resets the stored id to 0, so the getter reports "all".
-                        if ((this.cbCommissionTypeList.SelectedIndex < 0) && (this.cbCommissionTypeList.Items.Count > 0))
-                        {
-                            this.cbCommissionTypeList.SelectedIndex = 0;
-                        }
-                        this.SetDefault();
-                    }));
+                            // When the stored id was not found, index 0 is chosen. The change event
+                            // then resets the stored id to 0, so the getter reports "all".
+                            if ((this.cbCommissionTypeList.SelectedIndex < 0) && (this.cbCommissionTypeList.Items.Count > 0))
+                            {
+                                this.cbCommissionTypeList.SelectedIndex = 0;
+                            }
+                            this.SetDefault();
+                        }));
+                    }
+                    catch (Exception exception)
+                    {
+                        LogHelper.Error(exception.Message, exception, RequestTypeEnum.PC);
+                    }
                 })).Start();
             }
             catch (Exception exception)

@@ -105,45 +105,53 @@ namespace DORDANOR.WinForm.Public
         {
             try
             {
-                // Invoke runs the body on the UI thread, where the combo box may be touched. The
-                // catch below sees only errors from starting the thread.
+                // The service call runs on the worker thread; Invoke runs the list changes on the
+                // UI thread, where the combo box may be touched. A failure is logged by the inner
+                // catch; the outer one sees only errors from starting the thread.
                 new Thread(new ThreadStart(delegate {
-                    base.Invoke(new ThreadStart(delegate {
+                    try
+                    {
                         GetCommodityTypeBasisListRequest request = new GetCommodityTypeBasisListRequest();
                         // The request is scoped by company, so the login result must be present
                         // before this control loads.
                         request.reqModel = new GetCommodityTypeBasisListReqModel { CompanyID = UserLoginMsg.loginResult.CompanyID };
                         GetCommodityTypeBasisListResponse res = WcfHelper<IDictionaryService>.UseService<GetCommodityTypeBasisListResponse>(a => a.GetCommodityTypeBasisList(request));
-                        // On a reply that is not a success, the items already in the list are
-                        // kept.
-                        if (ResultMsgController.ParsingResultMsg(res.GetCommodityTypeBasisListResult))
-                        {
-                            this.cbCommodityTypeBasisList.Items.Clear();
-                            this.cbCommodityTypeBasisList.DisplayMember = "CommodityTypeName";
-                            this.cbCommodityTypeBasisList.ValueMember = "CommodityTypeID";
-                            // Added before the service items, so after a successful load index 0
-                            // is always the "all" entry.
-                            this.cbCommodityTypeBasisList.Items.Add(new CommodityTypeBasis { CommodityTypeName = this.defaultItemText, CommodityTypeID = 0L });
-                            foreach (CommodityTypeBasis item in res.resModel.CommodityTypeBasisList)
+                        base.Invoke(new ThreadStart(delegate {
+                            // On a reply that is not a success, the items already in the list are
+                            // kept.
+                            if (ResultMsgController.ParsingResultMsg(res.GetCommodityTypeBasisListResult))
                             {
-                                int index = this.cbCommodityTypeBasisList.Items.Add(item);
-                                // Example: stored id 5 and service ids 2, 5 give the items all, 2,
-                                // 5 with index 2 selected. If an id appears twice, the last match
-                                // wins.
-                                if (item.CommodityTypeID == this._CommodityTypeID)
+                                this.cbCommodityTypeBasisList.Items.Clear();
+                                this.cbCommodityTypeBasisList.DisplayMember = "CommodityTypeName";
+                                this.cbCommodityTypeBasisList.ValueMember = "CommodityTypeID";
+                                // Added before the service items, so after a successful load index 0
+                                // is always the "all" entry.
+                                this.cbCommodityTypeBasisList.Items.Add(new CommodityTypeBasis { CommodityTypeName = this.defaultItemText, CommodityTypeID = 0L });
+                                foreach (CommodityTypeBasis item in res.resModel.CommodityTypeBasisList)
                                 {
-                                    this.cbCommodityTypeBasisList.SelectedIndex = index;
+                                    int index = this.cbCommodityTypeBasisList.Items.Add(item);
+                                    // Example: stored id 5 and service ids 2, 5 give the items all, 2,
+                                    // 5 with index 2 selected. If an id appears twice, the last match
+                                    // wins.
+                                    if (item.CommodityTypeID == this._CommodityTypeID)
+                                    {
+                                        this.cbCommodityTypeBasisList.SelectedIndex = index;
+                                    }
                                 }
                             }
-                        }
-                        // When the stored id was not found, index 0 is chosen. The change event
-                        // then resets the stored id to 0, so the getter reports "all".
-                        if ((this.cbCommodityTypeBasisList.SelectedIndex < 0) && (this.cbCommodityTypeBasisList.Items.Count > 0))
-                        {
-                            this.cbCommodityTypeBasisList.SelectedIndex = 0;
-                        }
-                        this.SetDefault();
-                    }));
+                            // When the stored id was not found, index 0 is chosen. The change event
+                            // then resets the stored id to 0, so the getter reports "all".
+                            if ((this.cbCommodityTypeBasisList.SelectedIndex < 0) && (this.cbCommodityTypeBasisList.Items.Count > 0))
+                            {
+                                this.cbCommodityTypeBasisList.SelectedIndex = 0;
+                            }
+                            this.SetDefault();
+                        }));
+                    }
+                    catch (Exception exception)
+                    {
+                        LogHelper.Error(exception.Message, exception, RequestTypeEnum.PC);
+                    }
                 })).Start();
             }
             catch (Exception exception)
@@ -190,7 +198,7 @@ namespace DORDANOR.WinForm.Public
             }
         }
 
-        [Browsable(true), Category("自定义属性"), DefaultValue("defaultItemText"), Description("默认选择项第一项文本")]
+        [Browsable(true), Category("自定义属性"), DefaultValue("全部"), Description("默认选择项第一项文本")]
         public string DefaultItemText
         {
             get

@@ -106,45 +106,53 @@ namespace DORDANOR.WinForm.Public
         {
             try
             {
-                // Invoke runs the body on the UI thread, where the combo box may be touched. The
-                // catch below sees only errors from starting the thread.
+                // The service call runs on the worker thread; Invoke runs the list changes on the
+                // UI thread, where the combo box may be touched. A failure is logged by the inner
+                // catch; the outer one sees only errors from starting the thread.
                 new Thread(new ThreadStart(delegate {
-                    base.Invoke(new ThreadStart(delegate {
+                    try
+                    {
                         GetCommodityUnitBasisListRequest request = new GetCommodityUnitBasisListRequest();
                         // The request is scoped by company, so the login result must be present
                         // before this control loads.
                         request.reqModel = new GetCommodityUnitBasisListReqModel { CompanyID = UserLoginMsg.loginResult.CompanyID };
                         GetCommodityUnitBasisListResponse res = WcfHelper<IDictionaryService>.UseService<GetCommodityUnitBasisListResponse>(a => a.GetCommodityUnitBasisList(request));
-                        // On a reply that is not a success, the items already in the list are
-                        // kept.
-                        if (ResultMsgController.ParsingResultMsg(res.GetCommodityUnitBasisListResult))
-                        {
-                            this.cbCommodityUnitBasisList.Items.Clear();
-                            this.cbCommodityUnitBasisList.DisplayMember = "CommodityUnitName";
-                            this.cbCommodityUnitBasisList.ValueMember = "CommodityUnitID";
-                            // Added before the service items, so after a successful load index 0
-                            // is always the "all" entry.
-                            this.cbCommodityUnitBasisList.Items.Add(new CommodityUnitBasis { CommodityUnitName = this.defaultItemText, CommodityUnitID = 0L });
-                            foreach (CommodityUnitBasis item in res.resModel.CommodityUnitBasisList)
+                        base.Invoke(new ThreadStart(delegate {
+                            // On a reply that is not a success, the items already in the list are
+                            // kept.
+                            if (ResultMsgController.ParsingResultMsg(res.GetCommodityUnitBasisListResult))
                             {
-                                int index = this.cbCommodityUnitBasisList.Items.Add(item);
-                                // Example: stored id 4 and service ids 1, 4, 6 give the items all,
-                                // 1, 4, 6 with index 2 selected. If an id appears twice, the last
-                                // match wins.
-                                if (item.CommodityUnitID == this._CommodityUnitID)
+                                this.cbCommodityUnitBasisList.Items.Clear();
+                                this.cbCommodityUnitBasisList.DisplayMember = "CommodityUnitName";
+                                this.cbCommodityUnitBasisList.ValueMember = "CommodityUnitID";
+                                // Added before the service items, so after a successful load index 0
+                                // is always the "all" entry.
+                                this.cbCommodityUnitBasisList.Items.Add(new CommodityUnitBasis { CommodityUnitName = this.defaultItemText, CommodityUnitID = 0L });
+                                foreach (CommodityUnitBasis item in res.resModel.CommodityUnitBasisList)
                                 {
-                                    this.cbCommodityUnitBasisList.SelectedIndex = index;
+                                    int index = this.cbCommodityUnitBasisList.Items.Add(item);
+                                    // Example: stored id 4 and service ids 1, 4, 6 give the items all,
+                                    // 1, 4, 6 with index 2 selected. If an id appears twice, the last
+                                    // match wins.
+                                    if (item.CommodityUnitID == this._CommodityUnitID)
+                                    {
+                                        this.cbCommodityUnitBasisList.SelectedIndex = index;
+                                    }
                                 }
                             }
-                        }
-                        // When the stored id was not found, index 0 is chosen. The change event
-                        // then resets the stored id to 0, so the getter reports "all".
-                        if ((this.cbCommodityUnitBasisList.SelectedIndex < 0) && (this.cbCommodityUnitBasisList.Items.Count > 0))
-                        {
-                            this.cbCommodityUnitBasisList.SelectedIndex = 0;
-                        }
-                        this.SetDefault();
-                    }));
+                            // When the stored id was not found, index 0 is chosen. The change event
+                            // then resets the stored id to 0, so the getter reports "all".
+                            if ((this.cbCommodityUnitBasisList.SelectedIndex < 0) && (this.cbCommodityUnitBasisList.Items.Count > 0))
+                            {
+                                this.cbCommodityUnitBasisList.SelectedIndex = 0;
+                            }
+                            this.SetDefault();
+                        }));
+                    }
+                    catch (Exception exception)
+                    {
+                        LogHelper.Error(exception.Message, exception, RequestTypeEnum.PC);
+                    }
                 })).Start();
             }
             catch (Exception exception)
@@ -191,7 +199,7 @@ namespace DORDANOR.WinForm.Public
             }
         }
 
-        [Browsable(true), DefaultValue("defaultItemText"), Category("自定义属性"), Description("默认选择项第一项文本")]
+        [Browsable(true), DefaultValue("全部"), Category("自定义属性"), Description("默认选择项第一项文本")]
         public string DefaultItemText
         {
             get

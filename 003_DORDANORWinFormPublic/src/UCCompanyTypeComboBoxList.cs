@@ -107,43 +107,51 @@ namespace DORDANOR.WinForm.Public
         {
             try
             {
-                // Invoke runs the body on the UI thread, where the combo box may be touched. The
-                // catch below sees only errors from starting the thread.
+                // The service call runs on the worker thread; Invoke runs the list changes on the
+                // UI thread, where the combo box may be touched. A failure is logged by the inner
+                // catch; the outer one sees only errors from starting the thread.
                 new Thread(new ThreadStart(delegate {
-                    base.Invoke(new ThreadStart(delegate {
+                    try
+                    {
                         GetCompanyTypeListRequest request = new GetCompanyTypeListRequest();
                         request.reqModel = new GetCompanyTypeListReqModel();
                         GetCompanyTypeListResponse res = WcfHelper<IDictionaryService>.UseService<GetCompanyTypeListResponse>(a => a.GetCompanyTypeList(request));
-                        // On a reply that is not a success, the items already in the list are
-                        // kept.
-                        if (ResultMsgController.ParsingResultMsg(res.GetCompanyTypeListResult))
-                        {
-                            this.cbCompanyTypeList.Items.Clear();
-                            this.cbCompanyTypeList.DisplayMember = "CompanyTypeName";
-                            this.cbCompanyTypeList.ValueMember = "CompanyTypeID";
-                            // Added before the service items, so after a successful load index 0
-                            // is always the "all" entry.
-                            this.cbCompanyTypeList.Items.Add(new CompanyType { CompanyTypeName = this.defaultItemText, CompanyTypeID = 0L });
-                            foreach (CompanyType item in res.resModel.CompanyTypeList)
+                        base.Invoke(new ThreadStart(delegate {
+                            // On a reply that is not a success, the items already in the list are
+                            // kept.
+                            if (ResultMsgController.ParsingResultMsg(res.GetCompanyTypeListResult))
                             {
-                                int index = this.cbCompanyTypeList.Items.Add(item);
-                                // Example: stored id 3 and service ids 1, 3 give the items all, 1,
-                                // 3 with index 2 selected. If an id appears twice, the last match
-                                // wins.
-                                if (item.CompanyTypeID == this._CompanyTypeID)
+                                this.cbCompanyTypeList.Items.Clear();
+                                this.cbCompanyTypeList.DisplayMember = "CompanyTypeName";
+                                this.cbCompanyTypeList.ValueMember = "CompanyTypeID";
+                                // Added before the service items, so after a successful load index 0
+                                // is always the "all" entry.
+                                this.cbCompanyTypeList.Items.Add(new CompanyType { CompanyTypeName = this.defaultItemText, CompanyTypeID = 0L });
+                                foreach (CompanyType item in res.resModel.CompanyTypeList)
                                 {
-                                    this.cbCompanyTypeList.SelectedIndex = index;
+                                    int index = this.cbCompanyTypeList.Items.Add(item);
+                                    // Example: stored id 3 and service ids 1, 3 give the items all, 1,
+                                    // 3 with index 2 selected. If an id appears twice, the last match
+                                    // wins.
+                                    if (item.CompanyTypeID == this._CompanyTypeID)
+                                    {
+                                        this.cbCompanyTypeList.SelectedIndex = index;
+                                    }
                                 }
                             }
-                        }
-                        // When the stored id was not found, index 0 is chosen. The change event
-                        // then resets the stored id to 0.
-                        if ((this.cbCompanyTypeList.SelectedIndex < 0) && (this.cbCompanyTypeList.Items.Count > 0))
-                        {
-                            this.cbCompanyTypeList.SelectedIndex = 0;
-                        }
-                        this.SetDefault();
-                    }));
+                            // When the stored id was not found, index 0 is chosen. The change event
+                            // then resets the stored id to 0.
+                            if ((this.cbCompanyTypeList.SelectedIndex < 0) && (this.cbCompanyTypeList.Items.Count > 0))
+                            {
+                                this.cbCompanyTypeList.SelectedIndex = 0;
+                            }
+                            this.SetDefault();
+                        }));
+                    }
+                    catch (Exception exception)
+                    {
+                        LogHelper.Error(exception.Message, exception, RequestTypeEnum.PC);
+                    }
                 })).Start();
             }
             catch (Exception exception)
@@ -190,7 +198,7 @@ namespace DORDANOR.WinForm.Public
             }
         }
 
-        [Browsable(true), Category("自定义属性"), DefaultValue("defaultItemText"), Description("默认选择项第一项文本")]
+        [Browsable(true), Category("自定义属性"), DefaultValue("全部"), Description("默认选择项第一项文本")]
         public string DefaultItemText
         {
             get

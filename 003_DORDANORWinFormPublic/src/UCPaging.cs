@@ -48,6 +48,7 @@ namespace DORDANOR.WinForm.Public
                 else
                 {
                     this._Page.PageIndex = 1;
+                    this.lbIndexOf.Text = string.Format("{0}/{1}", this._Page.PageIndex, this._Page.TotalPageCount);
                     if (this.OnPageIndexChange != null)
                     {
                         this.OnPageIndexChange(this._Page, e);

@@ -145,6 +145,12 @@ namespace DORDANOR.WinForm.Public
                     MessageBoxForm.ShowMessage("找零金额大于等于现金付款金额,请修改付款金额或付款方式！");
                     return false;
                 }
+                // The rows together must cover the amount due.
+                if (paymentMoney < this._ReceivableMoney)
+                {
+                    MessageBoxForm.ShowMessage("收款金额不足,请修改付款金额！");
+                    return false;
+                }
 
                 return true;
             }
@@ -226,7 +232,8 @@ namespace DORDANOR.WinForm.Public
                 DORDANOR.Public.DictionaryService.GetPaymentTypeResponse respServ = Utils.WcfHelper<DORDANOR.Public.DictionaryService.IDictionaryService>.UseService<DORDANOR.Public.DictionaryService.GetPaymentTypeResponse>(a => a.GetPaymentType(reqServ));
                 if (DORDANOR.Public.ResultMsgController.ParsingResultMsg(respServ.GetPaymentTypeResult))
                 {
-                    this._PaymentTypeList = respServ.resModel.PaymentTypeList.ToList();
+                    // A walk-in customer (IsVip false) is not offered 1000L, as in SetDefault.
+                    this._PaymentTypeList = respServ.resModel.PaymentTypeList.Where(p => this._IsVip || p.PaymentTypeID != 1000L).ToList();
                 }
             }
             catch (Exception ex)

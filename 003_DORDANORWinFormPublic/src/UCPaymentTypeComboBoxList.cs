@@ -60,7 +60,7 @@ namespace DORDANOR.WinForm.Public
         [Browsable(true)]
         [Description("默认选择项第一项文本")]
         [Category("自定义属性")]
-        [DefaultValue("defaultItemText")]
+        [DefaultValue("全部")]
         public string DefaultItemText
         {
             get { return defaultItemText; }
@@ -112,34 +112,41 @@ namespace DORDANOR.WinForm.Public
         {
             try
             {
-                // The worker thread only hands the body back to the UI thread through Invoke, so
-                // the service call and all list changes run on the UI thread after Load returns.
-                // The surrounding try covers only creating and starting the thread.
+                // The service call runs on the worker thread; Invoke runs the list changes on the
+                // UI thread. A failure is logged by the inner catch; the surrounding try covers
+                // only creating and starting the thread.
                 Thread t = new Thread(() =>
                 {
-                    this.Invoke(new ThreadStart(() =>
+                    try
                     {
                         GetPaymentTypeRequest request = new GetPaymentTypeRequest();
                         request.reqModel = new GetPayTypeReqModel() { Status = "T" };
                         var responseArgs = WcfHelper<IDictionaryService>.UseService<GetPaymentTypeResponse>(a =>
                         a.GetPaymentType(request)
                             );
-                        if (ResultMsgController.ParsingResultMsg(responseArgs.GetPaymentTypeResult))
+                        this.Invoke(new ThreadStart(() =>
                         {
-                            // IDs 1006 and 1000 never appear in this list, so setting
-                            // PaymentTypeID to either cannot select an entry.
-                            this.SetPaymentTypeList(responseArgs.resModel.PaymentTypeList.ToList().Where(p => p.PaymentTypeID != 1006).Where(p => p.PaymentTypeID != 1000).ToList());
-                        }
-                        // Also reached when the service reports failure; any existing list is then
-                        // kept and its first entry selected.
-                        if (cbPaymentType.SelectedIndex < 0 && cbPaymentType.Items.Count > 0)
-                        {
-                            cbPaymentType.SelectedIndex = 0;
-                        }
-                        // Reapplies the stored ID, which the selection events raised while filling
-                        // may have changed.
-                        SetDefault();
-                    }));
+                            if (ResultMsgController.ParsingResultMsg(responseArgs.GetPaymentTypeResult))
+                            {
+                                // IDs 1006 and 1000 never appear in this list, so setting
+                                // PaymentTypeID to either cannot select an entry.
+                                this.SetPaymentTypeList(responseArgs.resModel.PaymentTypeList.ToList().Where(p => p.PaymentTypeID != 1006).Where(p => p.PaymentTypeID != 1000).ToList());
+                            }
+                            // Also reached when the service reports failure; any existing list is then
+                            // kept and its first entry selected.
+                            if (cbPaymentType.SelectedIndex < 0 && cbPaymentType.Items.Count > 0)
+                            {
+                                cbPaymentType.SelectedIndex = 0;
+                            }
+                            // Reapplies the stored ID, which the selection events raised while filling
+                            // may have changed.
+                            SetDefault();
+                        }));
+                    }
+                    catch (Exception ex)
+                    {
+                        GlobalError.LogHelper.Error(ex.Message, ex, GlobalError.Enum.RequestTypeEnum.WINFORMEXCEPTION);
+                    }
                 });
                 t.Start();
             }

@@ -32,7 +32,7 @@ namespace DORDANOR.WinForm.Public
         [Browsable(true)]
         [Description("默认选择项第一项文本")]
         [Category("自定义属性")]
-        [DefaultValue("defaultItemText")]
+        [DefaultValue("全部")]
         public string DefaultItemText
         {
             get { return defaultItemText; }
@@ -82,11 +82,12 @@ namespace DORDANOR.WinForm.Public
         {
             try
             {
-                // The body is sent back to the UI thread with Invoke, so the service call runs
-                // there after Load returns. The try below covers only starting the thread.
+                // The service call runs on the worker thread; Invoke runs the list changes on the
+                // UI thread. A failure is logged by the inner catch; the outer try covers only
+                // starting the thread.
                 Thread t = new Thread(() =>
                 {
-                    this.Invoke(new ThreadStart(() =>
+                    try
                     {
                         // Needs a logged-in user, since CompanyID comes from
                         // UserLoginMsg.loginResult. Only positions with state "T" for that company
@@ -103,32 +104,39 @@ namespace DORDANOR.WinForm.Public
                             a.GetPositionList(
                                 request)
                             );
-                        if (ResultMsgController.ParsingResultMsg(responseService.GetPositionListResult))
+                        this.Invoke(new ThreadStart(() =>
                         {
-                            this.cbPosition.Items.Clear();
-                            cbPosition.DisplayMember = "PositionName";
-                            cbPosition.ValueMember = "PositionID";
-                            this.cbPosition.Items.Add(new PositonBasis() { PositionName = this.defaultItemText, PositionID = 0 });
-                            foreach (var item in responseService.resModel.PositionBasisList)
+                            if (ResultMsgController.ParsingResultMsg(responseService.GetPositionListResult))
                             {
-                                int index = this.cbPosition.Items.Add(item);
-                                if (item.PositionID == this._PositionID)
+                                this.cbPosition.Items.Clear();
+                                cbPosition.DisplayMember = "PositionName";
+                                cbPosition.ValueMember = "PositionID";
+                                this.cbPosition.Items.Add(new PositonBasis() { PositionName = this.defaultItemText, PositionID = 0 });
+                                foreach (var item in responseService.resModel.PositionBasisList)
                                 {
-                                    // Selecting raises SelectedIndexChanged, which copies the
-                                    // selected ID back into _PositionID.
-                                    cbPosition.SelectedIndex = index;
+                                    int index = this.cbPosition.Items.Add(item);
+                                    if (item.PositionID == this._PositionID)
+                                    {
+                                        // Selecting raises SelectedIndexChanged, which copies the
+                                        // selected ID back into _PositionID.
+                                        cbPosition.SelectedIndex = index;
+                                    }
                                 }
                             }
-                        }
-                        // Runs even when the service reports failure, keeping the old list. If the
-                        // stored ID was not found, selecting index 0 resets it to 0 through
-                        // SelectedIndexChanged.
-                        if (cbPosition.SelectedIndex < 0 && cbPosition.Items.Count > 0)
-                        {
-                            cbPosition.SelectedIndex = 0;
-                        }
-                        SetDefault();
-                    }));
+                            // Runs even when the service reports failure, keeping the old list. If the
+                            // stored ID was not found, selecting index 0 resets it to 0 through
+                            // SelectedIndexChanged.
+                            if (cbPosition.SelectedIndex < 0 && cbPosition.Items.Count > 0)
+                            {
+                                cbPosition.SelectedIndex = 0;
+                            }
+                            SetDefault();
+                        }));
+                    }
+                    catch (Exception ex)
+                    {
+                        GlobalError.LogHelper.Error(ex.Message, ex, GlobalError.Enum.RequestTypeEnum.WINFORMEXCEPTION);
+                    }
                 });
                 t.Start();
             }

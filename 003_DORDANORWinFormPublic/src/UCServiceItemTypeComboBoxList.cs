@@ -90,11 +90,12 @@ namespace DORDANOR.WinForm.Public
                 {
                     return;
                 }
-                // Invoke sends the body back to the UI thread, so the service call and list
-                // changes run there after Load returns. The try covers only starting the thread.
+                // The service call runs on the worker thread; Invoke runs the list changes on the
+                // UI thread. A failure is logged by the inner catch; the outer try covers only
+                // starting the thread.
                 Thread t = new Thread(() =>
                 {
-                    this.Invoke(new ThreadStart(() =>
+                    try
                     {
                         GetServiceItemsTypeBasisRequest request = new GetServiceItemsTypeBasisRequest();
                         // Needs a logged-in user for CompanyID; only types with status "T" are
@@ -103,33 +104,40 @@ namespace DORDANOR.WinForm.Public
                         var responseArgs = WcfHelper<IDictionaryService>.UseService<GetServiceItemsTypeBasisResponse>(a =>
                         a.GetServiceItemsTypeBasis(request)
                           );
-                        if (ResultMsgController.ParsingResultMsg(responseArgs.GetServiceItemsTypeBasisResult))
+                        this.Invoke(new ThreadStart(() =>
                         {
-                            this.cbServiceItemTypeBasis.Items.Clear();
-                            cbServiceItemTypeBasis.DisplayMember = "ServiceItemTypeName";
-                            cbServiceItemTypeBasis.ValueMember = "ServiceItemTypeID";
-                            this.cbServiceItemTypeBasis.Items.Add(new ServiceItemTypeBasis() { ServiceItemTypeName = this.defaultItemText, ServiceItemTypeID = 0 });
-                            foreach (var item in responseArgs.resModel.ServiceItemTypeBasisList)
+                            if (ResultMsgController.ParsingResultMsg(responseArgs.GetServiceItemsTypeBasisResult))
                             {
-                                int index = this.cbServiceItemTypeBasis.Items.Add(item);
-                                if (item.ServiceItemTypeID == this._ServiceItemTypeID)
+                                this.cbServiceItemTypeBasis.Items.Clear();
+                                cbServiceItemTypeBasis.DisplayMember = "ServiceItemTypeName";
+                                cbServiceItemTypeBasis.ValueMember = "ServiceItemTypeID";
+                                this.cbServiceItemTypeBasis.Items.Add(new ServiceItemTypeBasis() { ServiceItemTypeName = this.defaultItemText, ServiceItemTypeID = 0 });
+                                foreach (var item in responseArgs.resModel.ServiceItemTypeBasisList)
                                 {
-                                    // Raises SelectedIndexChanged, which writes the selected ID
-                                    // back to _ServiceItemTypeID.
-                                    cbServiceItemTypeBasis.SelectedIndex = index;
+                                    int index = this.cbServiceItemTypeBasis.Items.Add(item);
+                                    if (item.ServiceItemTypeID == this._ServiceItemTypeID)
+                                    {
+                                        // Raises SelectedIndexChanged, which writes the selected ID
+                                        // back to _ServiceItemTypeID.
+                                        cbServiceItemTypeBasis.SelectedIndex = index;
+                                    }
+                                }
+                                // Unlike the position list, this fallback runs only after a successful
+                                // call. Selecting index 0 resets the stored ID to 0 when it was not in
+                                // the list.
+                                if (cbServiceItemTypeBasis.SelectedIndex < 0)
+                                {
+                                    cbServiceItemTypeBasis.SelectedIndex = 0;
                                 }
                             }
-                            // Unlike the position list, this fallback runs only after a successful
-                            // call. Selecting index 0 resets the stored ID to 0 when it was not in
-                            // the list.
-                            if (cbServiceItemTypeBasis.SelectedIndex < 0)
-                            {
-                                cbServiceItemTypeBasis.SelectedIndex = 0;
-                            }
-                        }
-                        // On failure the old list stays and only the stored ID is reapplied.
-                        SetDefault();
-                    }));
+                            // On failure the old list stays and only the stored ID is reapplied.
+                            SetDefault();
+                        }));
+                    }
+                    catch (Exception ex)
+                    {
+                        GlobalError.LogHelper.Error(ex.Message, ex, GlobalError.Enum.RequestTypeEnum.WINFORMEXCEPTION);
+                    }
                 });
                 t.Start();
             }

@@ -1,9 +1,11 @@
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
 using DORDANOR.Public;
 using DORDANOR.Public.DictionaryService;
 using DORDANOR.Public.VipUserService;
+using DORDANOR.Server;
 using DORDANOR.WinForm.Public;
 using Xunit;
 
@@ -62,7 +64,16 @@ namespace DORDANOR.Tests
         public void UCAreaCascadesAndSelectsAllThreeLevelsFromACountyCode()
         {
             UCArea area = new UCArea();
-            using (Ui.Show(area))
+            Form form;
+            // While the server holds the request, the window still answers.
+            Stopwatch watch = Stopwatch.StartNew();
+            lock (Store.Lock)
+            {
+                form = Ui.Show(area);
+                Ui.Pump(() => watch.ElapsedMilliseconds > 500);
+                Assert.True(watch.ElapsedMilliseconds < 5000);
+            }
+            using (form)
             {
                 ComboBox province = Ui.Find<ComboBox>(area, "cbProvinceList");
                 ComboBox city = Ui.Find<ComboBox>(area, "cbCityList");
@@ -144,6 +155,9 @@ namespace DORDANOR.Tests
                 first.txtNote.Text = "月结";
                 Assert.True(list.Validation());
 
+                first.txtReceivableMoney.Text = "90";
+                Assert.Equal(new[] { "收款金额不足,请修改付款金额！" }, Ui.Messages(() => Assert.False(list.Validation())));
+
                 first.PaymentTypeID = 1001L;
                 first.txtReceivableMoney.Text = "110";
                 Assert.Equal(new[] { "非现金支付不允许找零,请修改付款金额！" }, Ui.Messages(() => Assert.False(list.Validation())));
@@ -156,6 +170,16 @@ namespace DORDANOR.Tests
                 Assert.Equal(new[] { "找零金额大于等于现金付款金额,请修改付款金额或付款方式！" }, Ui.Messages(() => Assert.False(list.Validation())));
                 first.txtReceivableMoney.Text = "95";
                 Assert.True(list.Validation());
+            }
+
+            // A walk-in customer set up before the list is shown is offered no member card in later rows.
+            list = new UCPaymentItemList { IsVip = false };
+            list.LoadPaymentTypeList();
+            list.ReceivableMoney = 100;
+            using (Ui.Show(list))
+            {
+                Ui.Click(Ui.Find<PictureBox>(list, "picAdd"));
+                Assert.DoesNotContain(1000L, Ids(Ui.Find<ComboBox>(list.GetPaymentItemList()[1], "cbPaymentType")));
             }
         }
 
@@ -190,6 +214,27 @@ namespace DORDANOR.Tests
                 payment.PaymentTypeID = 1000L;
                 Assert.Equal(1001L, payment.PaymentTypeID);
             }
+        }
+
+        [Fact]
+        public void ListsThatCannotReachTheServerLogTheFailureAndStayEmpty()
+        {
+            Control[] lists = { new UCPaymentTypeComboBoxList(), new UCPositionComboBoxList(), new UCCommissionLevelComboBoxList(), new UCCommissionPatternComboBoxList(),
+                new UCCommissionTypeComboBoxList(), new UCCommodityTypeComboBoxList(), new UCCommodityUnitComboBoxList(), new UCCompanyTypeComboBoxList(), new UCServiceItemTypeComboBoxList() };
+            UCArea area = new UCArea();
+            FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Fill };
+            panel.Controls.AddRange(lists);
+            panel.Controls.Add(area);
+            int logged = Ui.LogEntries();
+            Ui.ServerDown(() =>
+            {
+                using (Ui.Show(panel))
+                {
+                    Assert.True(Ui.Pump(() => Ui.LogEntries() - logged == lists.Length + 1));
+                    Assert.All(lists, l => Assert.Empty(l.Controls.OfType<ComboBox>().Single().Items));
+                    Assert.Single(Ui.Find<ComboBox>(area, "cbProvinceList").Items);
+                }
+            });
         }
 
         [Fact]

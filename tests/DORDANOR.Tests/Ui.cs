@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using DORDANOR.Public;
@@ -145,6 +146,31 @@ namespace DORDANOR.Tests
                 timer.Stop();
                 timer.Dispose();
             }
+        }
+
+        /// <summary>
+        /// Runs the action with the server stand-in stopped, then starts it again from its seed.
+        /// </summary>
+        public static void ServerDown(Action action)
+        {
+            ServerHost.Stop();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                ServerHost.Start(ConfigHelper.GetValue("ServerAddress"));
+            }
+        }
+
+        /// <summary>
+        /// The number of entries in the error log beside the tests.
+        /// </summary>
+        public static int LogEntries()
+        {
+            string path = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "error.log");
+            return System.IO.File.Exists(path) ? System.IO.File.ReadAllLines(path).Count(l => Regex.IsMatch(l, @"^\d{4}-\d\d-\d\d \d\d:\d\d:\d\d \[")) : 0;
         }
 
         public static void Login(string loginName = "admin", string pwd = "admin123")
