@@ -40,71 +40,79 @@ namespace DORDANOR.WinForm.SysFunctionSet
                 {
                     WaitFormService.Show();
                     // The service call and control building run on the UI thread through Invoke.
-                    // The worker thread only shows and closes the wait form around them.
-                    this.Invoke(new ThreadStart(() =>
+                    // The worker thread only shows and closes the wait form around them, and logs
+                    // a failure of either.
+                    try
                     {
-                        GetQuickModulesRequest request = new GetQuickModulesRequest();
-                        request.reqModel = new GetQuickModulesReqModel()
+                        this.Invoke(new ThreadStart(() =>
                         {
-                            LoginName = UserLoginMsg.loginResult.LoginName,
-                            Pwd = UserLoginMsg.loginResult.Pwd,
-                            UserID = UserLoginMsg.loginResult.UserID,
-                            CompanyID = UserLoginMsg.loginResult.CompanyID
-                        };
-
-                        GetQuickModulesResponse response = WcfHelper<IDictionaryService>.UseService<GetQuickModulesResponse>(a => a.GetQuickModules(request));
-
-                        if (ResultMsgController.ParsingResultMsg(response.GetQuickModulesResult))
-                        {
-                            flpVip.Controls.Clear();
-                            flpCash.Controls.Clear();
-                            flpScm.Controls.Clear();
-                            flpEmployee.Controls.Clear();
-                            flpService.Controls.Clear();
-                            flpSet.Controls.Clear();
-                            foreach (QuickModules item in response.resModel.QuickModulesList)
+                            GetQuickModulesRequest request = new GetQuickModulesRequest();
+                            request.reqModel = new GetQuickModulesReqModel()
                             {
-                                CheckBox cb = new CheckBox();
-                                cb.Tag = item;
-                                cb.Text = item.ModulesName;
-                                // The handler is attached before Checked is set, so each module
-                                // already in the user's quick list fires it here and gets its tile
-                                // added to flpMain while loading.
-                                cb.CheckedChanged += new EventHandler(NowChecked_CheckedChanged);
-                                cb.Checked = UserLoginMsg.loginResult.QuickModuleList.ContainsKey(item.ModulesCode);
+                                LoginName = UserLoginMsg.loginResult.LoginName,
+                                Pwd = UserLoginMsg.loginResult.Pwd,
+                                UserID = UserLoginMsg.loginResult.UserID,
+                                CompanyID = UserLoginMsg.loginResult.CompanyID
+                            };
 
-                                // Each parent code selects one category panel. A code not listed
-                                // here gets no checkbox, though a saved module with it has already
-                                // been added to flpMain above.
-                                switch (item.ParentModulesCode)
+                            GetQuickModulesResponse response = WcfHelper<IDictionaryService>.UseService<GetQuickModulesResponse>(a => a.GetQuickModules(request));
+
+                            if (ResultMsgController.ParsingResultMsg(response.GetQuickModulesResult))
+                            {
+                                flpVip.Controls.Clear();
+                                flpCash.Controls.Clear();
+                                flpScm.Controls.Clear();
+                                flpEmployee.Controls.Clear();
+                                flpService.Controls.Clear();
+                                flpSet.Controls.Clear();
+                                foreach (QuickModules item in response.resModel.QuickModulesList)
                                 {
-                                    case "A10001":
-                                        flpVip.Controls.Add(cb);
-                                        break;
-                                    case "A10002":
-                                        flpCash.Controls.Add(cb);
-                                        break;
-                                    case "A10003":
-                                        flpScm.Controls.Add(cb);
-                                        break;
-                                    case "A10005":
-                                        flpEmployee.Controls.Add(cb);
-                                        break;
-                                    case "A10006":
-                                        flpService.Controls.Add(cb);
-                                        break;
-                                    case "A10009":
-                                        flpSet.Controls.Add(cb);
-                                        break;
-                                    default:
-                                        break;
+                                    CheckBox cb = new CheckBox();
+                                    cb.Tag = item;
+                                    cb.Text = item.ModulesName;
+                                    // The handler is attached before Checked is set, so each module
+                                    // already in the user's quick list fires it here and gets its tile
+                                    // added to flpMain while loading.
+                                    cb.CheckedChanged += new EventHandler(NowChecked_CheckedChanged);
+                                    cb.Checked = UserLoginMsg.loginResult.QuickModuleList.ContainsKey(item.ModulesCode);
+
+                                    // Each parent code selects one category panel. A code not listed
+                                    // here gets no checkbox, though a saved module with it has already
+                                    // been added to flpMain above.
+                                    switch (item.ParentModulesCode)
+                                    {
+                                        case "A10001":
+                                            flpVip.Controls.Add(cb);
+                                            break;
+                                        case "A10002":
+                                            flpCash.Controls.Add(cb);
+                                            break;
+                                        case "A10003":
+                                            flpScm.Controls.Add(cb);
+                                            break;
+                                        case "A10005":
+                                            flpEmployee.Controls.Add(cb);
+                                            break;
+                                        case "A10006":
+                                            flpService.Controls.Add(cb);
+                                            break;
+                                        case "A10009":
+                                            flpSet.Controls.Add(cb);
+                                            break;
+                                        default:
+                                            break;
+                                    }
                                 }
                             }
-                        }
-                        // Runs even when the result is rejected. Tiles were added in service
-                        // order; this moves them into the order of QuickModuleList.
-                        SetDefaultOrder();
-                    }));
+                            // Runs even when the result is rejected. Tiles were added in service
+                            // order; this moves them into the order of QuickModuleList.
+                            SetDefaultOrder();
+                        }));
+                    }
+                    catch (Exception ex)
+                    {
+                        LogHelper.Error(ex.Message, ex, RequestTypeEnum.WCF);
+                    }
                     Application.DoEvents();
                     WaitFormService.Close();
                 });
@@ -113,7 +121,7 @@ namespace DORDANOR.WinForm.SysFunctionSet
             catch (Exception)
             {
                 // Only a failure to start the thread lands here. Exceptions inside the thread body
-                // are not caught by this block.
+                // are caught there.
                 WaitFormService.Close();
             }
         }
@@ -187,29 +195,36 @@ namespace DORDANOR.WinForm.SysFunctionSet
                 Thread thread = new Thread(() =>
                 {
                     WaitFormService.Show();
-                    this.Invoke(new ThreadStart(() =>
+                    try
                     {
-                        SaveQuickModulesRequest request = new SaveQuickModulesRequest();
-                        request.reqModel = new SaveQuickModulesReqModel()
+                        this.Invoke(new ThreadStart(() =>
                         {
-                            LoginName = UserLoginMsg.loginResult.LoginName,
-                            Pwd = UserLoginMsg.loginResult.Pwd,
-                            UserID = UserLoginMsg.loginResult.UserID,
-                            CompanyID = UserLoginMsg.loginResult.CompanyID,
-                            quickmodules = getQuickModules()
-                        };
-                        SaveQuickModulesResponse saveQuickModulesResponse = WcfHelper<IDictionaryService>.UseService<SaveQuickModulesResponse>(a => a.SaveQuickModules(request));
-
-                        if (ResultMsgController.ParsingResultMsg(saveQuickModulesResponse.SaveQuickModulesResult))
-                        {
-                            // The program restarts only on OK. Cancel keeps it running without a
-                            // restart.
-                            if (MessageBoxForm.ShowMessage(saveQuickModulesResponse.SaveQuickModulesResult.Message, MessageBoxIcon.Asterisk, MessageBoxButtons.OKCancel) == DialogResult.OK)
+                            SaveQuickModulesRequest request = new SaveQuickModulesRequest();
+                            request.reqModel = new SaveQuickModulesReqModel()
                             {
-                                Application.Restart();
+                                LoginName = UserLoginMsg.loginResult.LoginName,
+                                Pwd = UserLoginMsg.loginResult.Pwd,
+                                UserID = UserLoginMsg.loginResult.UserID,
+                                CompanyID = UserLoginMsg.loginResult.CompanyID,
+                                quickmodules = getQuickModules()
+                            };
+                            SaveQuickModulesResponse saveQuickModulesResponse = WcfHelper<IDictionaryService>.UseService<SaveQuickModulesResponse>(a => a.SaveQuickModules(request));
+
+                            if (ResultMsgController.ParsingResultMsg(saveQuickModulesResponse.SaveQuickModulesResult))
+                            {
+                                // The program restarts only on OK. Cancel keeps it running without a
+                                // restart.
+                                if (MessageBoxForm.ShowMessage(saveQuickModulesResponse.SaveQuickModulesResult.Message, MessageBoxIcon.Asterisk, MessageBoxButtons.OKCancel) == DialogResult.OK)
+                                {
+                                    Application.Restart();
+                                }
                             }
-                        }
-                    }));
+                        }));
+                    }
+                    catch (Exception ex)
+                    {
+                        LogHelper.Error(ex.Message, ex, RequestTypeEnum.WCF);
+                    }
                     Application.DoEvents();
                     WaitFormService.Close();
                 });
@@ -252,7 +267,9 @@ namespace DORDANOR.WinForm.SysFunctionSet
 
         private void removeQuickModules(string removeQuickModulesName)
         {
+            Control[] removed = flpMain.Controls.Find(removeQuickModulesName, false);
             flpMain.Controls.RemoveByKey(removeQuickModulesName);
+            Array.ForEach(removed, uc => uc.Dispose());
         }
 
         private void btnCancel_Click(object sender, EventArgs e)

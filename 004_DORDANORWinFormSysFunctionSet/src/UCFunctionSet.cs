@@ -79,28 +79,35 @@ namespace DORDANOR.WinForm.SysFunctionSet
 			new Thread( delegate ()
 			 {
 				 //windows窗体中线程创建的控件或控件方式需要使用invoke或delegate来进行操作
-				 this.Invoke( new ThreadStart( delegate ()
-			{
-				// Only enabled ("T") modules are requested for the function tree.
-				SelectModulesListRequest request = new SelectModulesListRequest
+				 try
+				 {
+					 this.Invoke( new ThreadStart( delegate ()
 				{
-					reqModel = new SelectModulesReqModel
+					// Only enabled ("T") modules are requested for the function tree.
+					SelectModulesListRequest request = new SelectModulesListRequest
 					{
-						LoginName = UserLoginMsg.loginResult.LoginName,
-						Pwd = UserLoginMsg.loginResult.Pwd,
-						CompanyID = UserLoginMsg.loginResult.CompanyID,
-						UserID = UserLoginMsg.loginResult.UserID,
-						Status = new string[] { "T" }
-					}
-				};
+						reqModel = new SelectModulesReqModel
+						{
+							LoginName = UserLoginMsg.loginResult.LoginName,
+							Pwd = UserLoginMsg.loginResult.Pwd,
+							CompanyID = UserLoginMsg.loginResult.CompanyID,
+							UserID = UserLoginMsg.loginResult.UserID,
+							Status = new string[] { "T" }
+						}
+					};
 
-				var res = WcfHelper<ISystemSetService>.UseService<SelectModulesListResponse>( a => a.SelectModulesList( request ) );
-				if( ResultMsgController.ParsingResultMsg( res.SelectModulesListResult ) )
-				{
-					UserLoginMsg.adminModulesList = res.resModel;
-					userTreeView.LoadTreeViewParent();
-				}
-			} ) );
+					var res = WcfHelper<ISystemSetService>.UseService<SelectModulesListResponse>( a => a.SelectModulesList( request ) );
+					if( ResultMsgController.ParsingResultMsg( res.SelectModulesListResult ) )
+					{
+						UserLoginMsg.adminModulesList = res.resModel;
+						userTreeView.LoadTreeViewParent();
+					}
+				} ) );
+				 }
+				 catch( Exception ex )
+				 {
+					 LogHelper.Error( ex.Message , ex );
+				 }
 			} ).Start();
 		}
 		#endregion
@@ -114,44 +121,51 @@ namespace DORDANOR.WinForm.SysFunctionSet
 			new Thread( delegate ()
 			 {
 				 //windows窗体中线程创建的控件或控件方式需要使用invoke或delegate来进行操作
-				 this.Invoke( new ThreadStart( () =>
+				 try
 				 {
-					 SelectUserListRequest request = new SelectUserListRequest
+					 this.Invoke( new ThreadStart( () =>
 					 {
-						 reqModel = new SelectUserReqModel
+						 SelectUserListRequest request = new SelectUserListRequest
 						 {
-							 LoginName = UserLoginMsg.loginResult.LoginName,
-							 Pwd = UserLoginMsg.loginResult.Pwd,
-							 CompanyID = UserLoginMsg.loginResult.CompanyID,
-							 UserID = UserLoginMsg.loginResult.UserID,
-							 Status = new string[] { "T", "F" }
-						 }
-					 };
+							 reqModel = new SelectUserReqModel
+							 {
+								 LoginName = UserLoginMsg.loginResult.LoginName,
+								 Pwd = UserLoginMsg.loginResult.Pwd,
+								 CompanyID = UserLoginMsg.loginResult.CompanyID,
+								 UserID = UserLoginMsg.loginResult.UserID,
+								 Status = new string[] { "T", "F" }
+							 }
+						 };
 
-					 var res = WcfHelper<ISystemSetService>.UseService<SelectUserListResponse>( a => a.SelectUserList( request ) );
-					 if( ResultMsgController.ParsingResultMsg( res.SelectUserListResult ) )
-					 {
-						 // The grid is cleared only after a successful reply, so a failed call
-						 // leaves the old rows in place. On success the old rows are replaced, not
-						 // appended to.
-						 dgLoginName.Rows.Clear();
-						 foreach( var rowsInfo in res.resModel.LoginList )
+						 var res = WcfHelper<ISystemSetService>.UseService<SelectUserListResponse>( a => a.SelectUserList( request ) );
+						 if( ResultMsgController.ParsingResultMsg( res.SelectUserListResult ) )
 						 {
-							 int index = dgLoginName.Rows.Add();
-							 // The row number is one-based: row index 0 shows 1.
-							 dgLoginName.Rows[index].Cells["XuHao"/*行号*/].Value = index + 1;
-							 dgLoginName.Rows[index].Cells["LoginName"/*账号*/].Value = rowsInfo.LoginName;
-							 dgLoginName.Rows[index].Cells["UserName"/*用户名*/].Value = rowsInfo.UserName;
-							 dgLoginName.Rows[index].Cells["Gender"/*性别*/].Value = rowsInfo.Gender;
-							 dgLoginName.Rows[index].Cells["InRoleName"/*所属角色*/].Value = rowsInfo.RoleName;
-							 dgLoginName.Rows[index].Cells["InCompany"/*所属店面*/].Value = rowsInfo.CompanyName;
-							 dgLoginName.Rows[index].Cells["LoginNumberStatus"/*状态*/].Value = rowsInfo.StatusName;
-							 // The whole record is kept in the Tag. The click handlers read it
-							 // back from here, and the edit and status actions depend on it.
-							 dgLoginName.Rows[index].Tag = rowsInfo;
+							 // The grid is cleared only after a successful reply, so a failed call
+							 // leaves the old rows in place. On success the old rows are replaced, not
+							 // appended to.
+							 dgLoginName.Rows.Clear();
+							 foreach( var rowsInfo in res.resModel.LoginList )
+							 {
+								 int index = dgLoginName.Rows.Add();
+								 // The row number is one-based: row index 0 shows 1.
+								 dgLoginName.Rows[index].Cells["XuHao"/*行号*/].Value = index + 1;
+								 dgLoginName.Rows[index].Cells["LoginName"/*账号*/].Value = rowsInfo.LoginName;
+								 dgLoginName.Rows[index].Cells["UserName"/*用户名*/].Value = rowsInfo.UserName;
+								 dgLoginName.Rows[index].Cells["Gender"/*性别*/].Value = rowsInfo.Gender;
+								 dgLoginName.Rows[index].Cells["InRoleName"/*所属角色*/].Value = rowsInfo.RoleName;
+								 dgLoginName.Rows[index].Cells["InCompany"/*所属店面*/].Value = rowsInfo.CompanyName;
+								 dgLoginName.Rows[index].Cells["LoginNumberStatus"/*状态*/].Value = rowsInfo.StatusName;
+								 // The whole record is kept in the Tag. The click handlers read it
+								 // back from here, and the edit and status actions depend on it.
+								 dgLoginName.Rows[index].Tag = rowsInfo;
+							 }
 						 }
-					 }
-				 } ) );
+					 } ) );
+				 }
+				 catch( Exception ex )
+				 {
+					 LogHelper.Error( ex.Message , ex );
+				 }
 			 } ).Start();
 		}
 		#endregion
@@ -165,36 +179,43 @@ namespace DORDANOR.WinForm.SysFunctionSet
 			new Thread( delegate ()
 			 {
 				 //windows窗体中线程创建的控件或控件方式需要使用invoke或delegate来进行操作
-				 this.Invoke( new ThreadStart( () =>
+				 try
 				 {
-					 SelectRoleListRequest request = new SelectRoleListRequest
+					 this.Invoke( new ThreadStart( () =>
 					 {
-						 reqModel = new SelectRoleReqModel
+						 SelectRoleListRequest request = new SelectRoleListRequest
 						 {
-							 LoginName = UserLoginMsg.loginResult.LoginName,
-							 Pwd = UserLoginMsg.loginResult.Pwd,
-							 CompanyID = UserLoginMsg.loginResult.CompanyID,
-							 UserID = UserLoginMsg.loginResult.UserID,
-							 Status = new string[] { "T", "F" }
-						 }
-					 };
+							 reqModel = new SelectRoleReqModel
+							 {
+								 LoginName = UserLoginMsg.loginResult.LoginName,
+								 Pwd = UserLoginMsg.loginResult.Pwd,
+								 CompanyID = UserLoginMsg.loginResult.CompanyID,
+								 UserID = UserLoginMsg.loginResult.UserID,
+								 Status = new string[] { "T", "F" }
+							 }
+						 };
 
-					 var res = WcfHelper<ISystemSetService>.UseService<SelectRoleListResponse>( a => a.SelectRoleList( request ) );
-					 if( ResultMsgController.ParsingResultMsg( res.SelectRoleListResult ) )
-					 {
-						 dgvRole.Rows.Clear();
-						 foreach( var rowsInfo in res.resModel.RoleList )
+						 var res = WcfHelper<ISystemSetService>.UseService<SelectRoleListResponse>( a => a.SelectRoleList( request ) );
+						 if( ResultMsgController.ParsingResultMsg( res.SelectRoleListResult ) )
 						 {
-							 int index = dgvRole.Rows.Add();
-							 dgvRole.Rows[index].Cells["RoleXuHao"].Value = index + 1;
-							 dgvRole.Rows[index].Cells["RoleName"].Value = rowsInfo.RoleName;
-							 dgvRole.Rows[index].Cells["CompanyName"].Value = rowsInfo.CompanyName;
-							 dgvRole.Rows[index].Cells["RoleStatus"].Value = rowsInfo.StatusName;
-							 dgvRole.Rows[index].Cells["RoleNotes"].Value = rowsInfo.Notes;
-							 dgvRole.Rows[index].Tag = rowsInfo;
+							 dgvRole.Rows.Clear();
+							 foreach( var rowsInfo in res.resModel.RoleList )
+							 {
+								 int index = dgvRole.Rows.Add();
+								 dgvRole.Rows[index].Cells["RoleXuHao"].Value = index + 1;
+								 dgvRole.Rows[index].Cells["RoleName"].Value = rowsInfo.RoleName;
+								 dgvRole.Rows[index].Cells["CompanyName"].Value = rowsInfo.CompanyName;
+								 dgvRole.Rows[index].Cells["RoleStatus"].Value = rowsInfo.StatusName;
+								 dgvRole.Rows[index].Cells["RoleNotes"].Value = rowsInfo.Notes;
+								 dgvRole.Rows[index].Tag = rowsInfo;
+							 }
 						 }
-					 }
-				 } ) );
+					 } ) );
+				 }
+				 catch( Exception ex )
+				 {
+					 LogHelper.Error( ex.Message , ex );
+				 }
 			 } ).Start();
 		}
 		#endregion
@@ -218,11 +239,13 @@ namespace DORDANOR.WinForm.SysFunctionSet
 		{
 			try
 			{
-				FrmLoginName frmLoginName = new FrmLoginName();
-				frmLoginName.ShowDialog();
-				if( frmLoginName.DialogResult == DialogResult.OK )
+				using( FrmLoginName frmLoginName = new FrmLoginName() )
 				{
-					GetLoginName(dgvLoginName);
+					frmLoginName.ShowDialog();
+					if( frmLoginName.DialogResult == DialogResult.OK )
+					{
+						GetLoginName(dgvLoginName);
+					}
 				}
 			}
 			catch( Exception ex )
@@ -250,11 +273,13 @@ namespace DORDANOR.WinForm.SysFunctionSet
 					MessageBoxForm.ShowMessage( "请在列表中选择要修改的账号!" );
 					return;
 				}
-				FrmLoginName frmLoginName = new FrmLoginName(use);
-				frmLoginName.ShowDialog();
-				if( frmLoginName.DialogResult == DialogResult.OK )
+				using( FrmLoginName frmLoginName = new FrmLoginName(use) )
 				{
-					GetLoginName(dgvLoginName);
+					frmLoginName.ShowDialog();
+					if( frmLoginName.DialogResult == DialogResult.OK )
+					{
+						GetLoginName(dgvLoginName);
+					}
 				}
 			}
 			catch( Exception ex )
@@ -327,34 +352,42 @@ namespace DORDANOR.WinForm.SysFunctionSet
 				 {
 					 //windows窗体中线程创建的控件或控件方式需要使用invoke或delegate来进行操作
 					 WaitFormService.Show();
-					 this.Invoke( new ThreadStart( () =>
-				   {
-					   // The gender is turned into a code before saving. "男" becomes "M" and any
-					   // other value becomes "W".
-					   use.Gender = use.Gender == "男" ? "M" : "W";
-					   // This sets the status on the shared record taken from the row, so the
-					   // change is also visible in that row's Tag.
-					   use.Status = status;
-					   SaveLoginNameRequest request = new SaveLoginNameRequest
+					 try
+					 {
+						 this.Invoke( new ThreadStart( () =>
 					   {
-						   reqModel = new SaveUserReqModel
+						   // The request carries a copy of the row's record, so a rejected save leaves the
+						   // record in the row's Tag as the grid shows it.
+						   User user = new User { UserID = use.UserID , LoginName = use.LoginName , Pwd = use.Pwd , UserName = use.UserName , RoleID = use.RoleID , RoleName = use.RoleName , CompanyName = use.CompanyName , StatusName = use.StatusName };
+						   // The gender is turned into a code before saving. "男" becomes "M" and any
+						   // other value becomes "W".
+						   user.Gender = use.Gender == "男" ? "M" : "W";
+						   user.Status = status;
+						   SaveLoginNameRequest request = new SaveLoginNameRequest
 						   {
-							   LoginName = UserLoginMsg.loginResult.LoginName,
-							   Pwd = UserLoginMsg.loginResult.Pwd,
-							   UserID = UserLoginMsg.loginResult.UserID,
-							   CompanyID = UserLoginMsg.loginResult.CompanyID,
-							   userLogin = use
+							   reqModel = new SaveUserReqModel
+							   {
+								   LoginName = UserLoginMsg.loginResult.LoginName,
+								   Pwd = UserLoginMsg.loginResult.Pwd,
+								   UserID = UserLoginMsg.loginResult.UserID,
+								   CompanyID = UserLoginMsg.loginResult.CompanyID,
+								   userLogin = user
+							   }
+						   };
+						   var res = WcfHelper<ISystemSetService>.UseService<SaveLoginNameResponse>( a => a.SaveLoginName( request ) );
+						   // On success the account list is reloaded, so the grid shows the new
+						   // status. The service's message is shown after that reload.
+						   if( ResultMsgController.ParsingResultMsg( res.SaveLoginNameResult ) )
+						   {
+							   GetLoginName(dgvLoginName);
+							   MessageBoxForm.ShowMessage( res.SaveLoginNameResult.Message );
 						   }
-					   };
-					   var res = WcfHelper<ISystemSetService>.UseService<SaveLoginNameResponse>( a => a.SaveLoginName( request ) );
-					   // On success the account list is reloaded, so the grid shows the new
-					   // status. The service's message is shown after that reload.
-					   if( ResultMsgController.ParsingResultMsg( res.SaveLoginNameResult ) )
-					   {
-						   GetLoginName(dgvLoginName);
-						   MessageBoxForm.ShowMessage( res.SaveLoginNameResult.Message );
-					   }
-				   } ) );
+					   } ) );
+					 }
+					 catch( Exception ex )
+					 {
+						 LogHelper.Error( ex.Message , ex );
+					 }
 					 System.Windows.Forms.Application.DoEvents();
 					 WaitFormService.Close();
 				 } ).Start();
@@ -376,11 +409,13 @@ namespace DORDANOR.WinForm.SysFunctionSet
 		{
 			try
 			{
-				FrmRoleManager frmRoleManager = new FrmRoleManager();
-				frmRoleManager.ShowDialog();
-				if( frmRoleManager.DialogResult == DialogResult.OK )
+				using( FrmRoleManager frmRoleManager = new FrmRoleManager() )
 				{
-					GetRole(dgvRoles);
+					frmRoleManager.ShowDialog();
+					if( frmRoleManager.DialogResult == DialogResult.OK )
+					{
+						GetRole(dgvRoles);
+					}
 				}
 			}
 			catch( Exception ex )
@@ -406,11 +441,13 @@ namespace DORDANOR.WinForm.SysFunctionSet
 					MessageBoxForm.ShowMessage( "请在列表中选择要修改的角色!" );
 					return;
 				}
-				FrmRoleManager frmRoleManager = new FrmRoleManager(rol);
-				frmRoleManager.ShowDialog();
-				if( frmRoleManager.DialogResult == DialogResult.OK )
+				using( FrmRoleManager frmRoleManager = new FrmRoleManager(rol) )
 				{
-					GetRole(dgvRoles);
+					frmRoleManager.ShowDialog();
+					if( frmRoleManager.DialogResult == DialogResult.OK )
+					{
+						GetRole(dgvRoles);
+					}
 				}
 			}
 			catch( Exception ex )
@@ -480,7 +517,9 @@ namespace DORDANOR.WinForm.SysFunctionSet
 		{
 			// Unlike the account path, this runs straight on the calling thread, with no wait
 			// form.
-			rol.Status = status;
+			// The request carries a copy of the row's record, as for accounts.
+			Role role = new Role { RoleID = rol.RoleID , RoleName = rol.RoleName , CompanyName = rol.CompanyName , StatusName = rol.StatusName , Notes = rol.Notes };
+			role.Status = status;
 			SaveRoleRequest request = new SaveRoleRequest
 			{
 				reqModel = new SaveRoleReqModel
@@ -489,7 +528,7 @@ namespace DORDANOR.WinForm.SysFunctionSet
 					Pwd = UserLoginMsg.loginResult.Pwd,
 					UserID = UserLoginMsg.loginResult.UserID,
 					CompanyID = UserLoginMsg.loginResult.CompanyID,
-					Rol = rol
+					Rol = role
 				}
 			};
 			var res = WcfHelper<ISystemSetService>.UseService<SaveRoleResponse>( a => a.SaveRole( request ) );
@@ -629,31 +668,38 @@ namespace DORDANOR.WinForm.SysFunctionSet
 				 {
 					 //windows窗体中线程创建的控件或控件方式需要使用invoke或delegate来进行操作
 					 WaitFormService.Show();
-					 this.Invoke( new ThreadStart( () =>
+					 try
 					 {
-						 SelectRoleEntryRequest request = new SelectRoleEntryRequest
+						 this.Invoke( new ThreadStart( () =>
 						 {
-							 reqModel = new SelectRoleEntryReqModel
+							 SelectRoleEntryRequest request = new SelectRoleEntryRequest
 							 {
-								 LoginName = UserLoginMsg.loginResult.LoginName,
-								 Pwd = UserLoginMsg.loginResult.Pwd,
-								 CompanyID = UserLoginMsg.loginResult.CompanyID,
-								 UserID = UserLoginMsg.loginResult.UserID,
-								 RoleID = UserLoginMsg.nowSelectRoleID
+								 reqModel = new SelectRoleEntryReqModel
+								 {
+									 LoginName = UserLoginMsg.loginResult.LoginName,
+									 Pwd = UserLoginMsg.loginResult.Pwd,
+									 CompanyID = UserLoginMsg.loginResult.CompanyID,
+									 UserID = UserLoginMsg.loginResult.UserID,
+									 RoleID = UserLoginMsg.nowSelectRoleID
+								 }
+							 };
+							 // The tree keeps its current checks when the reply is not successful.
+							 var result = WcfHelper<ISystemSetService>.UseService<SelectRoleEntryResponse>( a => a.SelectRoleEntry( request ) );
+							 if( ResultMsgController.ParsingResultMsg( result.SelectRoleEntryResult ) )
+							 {
+								 // CheckDefault runs on the tree's own thread, using this delegate
+								 // type.
+								 userTreeView.Invoke( new invokeDelegate( () =>
+								   {
+									   userTreeView.CheckDefault( result.resModel.RoleEntryGet );
+								   } ) );
 							 }
-						 };
-						 // The tree keeps its current checks when the reply is not successful.
-						 var result = WcfHelper<ISystemSetService>.UseService<SelectRoleEntryResponse>( a => a.SelectRoleEntry( request ) );
-						 if( ResultMsgController.ParsingResultMsg( result.SelectRoleEntryResult ) )
-						 {
-							 // CheckDefault runs on the tree's own thread, using this delegate
-							 // type.
-							 userTreeView.Invoke( new invokeDelegate( () =>
-							   {
-								   userTreeView.CheckDefault( result.resModel.RoleEntryGet );
-							   } ) );
-						 }
-					 } ) );
+						 } ) );
+					 }
+					 catch( Exception ex )
+					 {
+						 LogHelper.Error( ex.Message , ex );
+					 }
 					 System.Windows.Forms.Application.DoEvents();
 					 WaitFormService.Close();
 				 } ).Start();

@@ -139,7 +139,7 @@ namespace DORDANOR.WinForm.SysFunctionSet
                     }
                     else
                     {
-                        TvMain.Nodes.RemoveByKey(node.Name);
+                        tnForeach.Nodes.RemoveByKey(node.Name);
                     }
 
                 }
@@ -171,39 +171,47 @@ namespace DORDANOR.WinForm.SysFunctionSet
                     return;
                 }
                 // The worker thread shows the wait form. The request build and WCF call are
-                // marshalled back with Invoke because GetRoleEntry reads TvMain on the UI thread.
+                // marshalled back with Invoke because GetRoleEntry reads TvMain on the UI thread;
+                // a failure there is logged on the worker, which then closes the wait form.
                 Thread thread = new Thread(() =>
                 {
                     WaitFormService.Show();
-                    this.Invoke(new ThreadStart(() =>
+                    try
                     {
-                        SaveRoleEntryRequest request = new SaveRoleEntryRequest
+                        this.Invoke(new ThreadStart(() =>
                         {
-                            reqModel = new SaveRoleEntryReqModel
+                            SaveRoleEntryRequest request = new SaveRoleEntryRequest
                             {
-                                LoginName = UserLoginMsg.loginResult.LoginName,
-                                Pwd = UserLoginMsg.loginResult.Pwd,
-                                CompanyID = UserLoginMsg.loginResult.CompanyID,
-                                UserID = UserLoginMsg.loginResult.UserID,
-                                RoleEntryList = GetRoleEntry(UserLoginMsg.nowSelectRoleID),
-                                RoleID = UserLoginMsg.nowSelectRoleID
-                            }
-                        };
+                                reqModel = new SaveRoleEntryReqModel
+                                {
+                                    LoginName = UserLoginMsg.loginResult.LoginName,
+                                    Pwd = UserLoginMsg.loginResult.Pwd,
+                                    CompanyID = UserLoginMsg.loginResult.CompanyID,
+                                    UserID = UserLoginMsg.loginResult.UserID,
+                                    RoleEntryList = GetRoleEntry(UserLoginMsg.nowSelectRoleID),
+                                    RoleID = UserLoginMsg.nowSelectRoleID
+                                }
+                            };
 
-                        // An empty selection is never saved.
-                        if (request.reqModel.RoleEntryList.Length == 0)
-                        {
-                            MessageBoxForm.ShowMessage("您没有勾选任何数据,不允许保存空角色数据!");
-                            // This return leaves only the invoked delegate. The worker still goes
-                            // on to close the wait form.
-                            return;
-                        }
-                        var result = WcfHelper<ISystemSetService>.UseService<SaveRoleEntryResponse>(p => p.SaveRoleEntry(request));
-                        if (ResultMsgController.ParsingResultMsg(result.SaveRoleEntryResult))
-                        {
-                            MessageBoxForm.ShowMessage("角色权限信息更新成功!");
-                        }
-                    }));
+                            // An empty selection is never saved.
+                            if (request.reqModel.RoleEntryList.Length == 0)
+                            {
+                                MessageBoxForm.ShowMessage("您没有勾选任何数据,不允许保存空角色数据!");
+                                // This return leaves only the invoked delegate. The worker still goes
+                                // on to close the wait form.
+                                return;
+                            }
+                            var result = WcfHelper<ISystemSetService>.UseService<SaveRoleEntryResponse>(p => p.SaveRoleEntry(request));
+                            if (ResultMsgController.ParsingResultMsg(result.SaveRoleEntryResult))
+                            {
+                                MessageBoxForm.ShowMessage("角色权限信息更新成功!");
+                            }
+                        }));
+                    }
+                    catch (Exception error)
+                    {
+                        LogHelper.Error(error.Message, error, RequestTypeEnum.WCF);
+                    }
                     Application.DoEvents();
                     WaitFormService.Close();
                 });

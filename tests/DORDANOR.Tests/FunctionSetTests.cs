@@ -132,13 +132,13 @@ namespace DORDANOR.Tests
                     Ui.Find<TextBox>(d, "txtLoginName").Text = "tester";
                     Ui.Find<TextBox>(d, "txtPwd").Text = "pw";
                     Ui.Find<TextBox>(d, "txtUserName").Text = "测试员";
-                    Ui.Find<UCGender>(d, "ucGender").Gender = "W";
+                    Ui.Find<UCGender>(d, "ucGender").Gender = "M";
                     ComboBox role = Ui.Find<ComboBox>(d, "cbRole");
                     role.SelectedIndex = role.FindStringExact("收银员");
                     Ui.Find<Button>(d, "btnOK").PerformClick();
                 });
                 Assert.True(Ui.Pump(() => Row(set, "dgvLoginName", "tester") != null));
-                Assert.Equal(new[] { "tester", "测试员", "女", "收银员", "总店", "启用" }, Row(set, "dgvLoginName", "tester").Skip(1));
+                Assert.Equal(new[] { "tester", "测试员", "男", "收银员", "总店", "启用" }, Row(set, "dgvLoginName", "tester").Skip(1));
 
                 SelectRow(set, "dgvLoginName", "tester");
                 Ui.Dialog<FrmLoginName>(() => menu["tsmEditLogin"].PerformClick(), d =>
@@ -173,7 +173,19 @@ namespace DORDANOR.Tests
                 Assert.False(items["RtsmDisable"].Enabled);
                 Assert.Equal(new[] { "保存成功！" }, Ui.Messages(() => items["RtsmEnable"].PerformClick()));
                 Assert.True(Ui.Pump(() => Row(set, "dgvLoginName", "tester")[6] == "启用"));
-                Assert.Equal("女", Row(set, "dgvLoginName", "tester")[3]);
+                Assert.Equal("男", Row(set, "dgvLoginName", "tester")[3]);
+
+                // A refused switch leaves the row's record as it was, so the retry saves it right.
+                UserLoginMsg.loginResult.Pwd = "wrong";
+                SelectRow(set, "dgvLoginName", "tester");
+                Ui.Raise(grid.ContextMenuStrip, "OnOpening", new System.ComponentModel.CancelEventArgs());
+                Assert.Equal(new[] { "登录账号或密码错误，或账号已禁用！" }, Ui.Messages(() => items["RtsmDisable"].PerformClick()));
+                UserLoginMsg.loginResult.Pwd = "admin123";
+                Ui.Raise(grid.ContextMenuStrip, "OnOpening", new System.ComponentModel.CancelEventArgs());
+                Assert.True(items["RtsmDisable"].Enabled);
+                Assert.Equal(new[] { "保存成功！" }, Ui.Messages(() => items["RtsmDisable"].PerformClick()));
+                Assert.True(Ui.Pump(() => Row(set, "dgvLoginName", "tester")[6] == "禁用"));
+                Assert.Equal("男", Row(set, "dgvLoginName", "tester")[3]);
 
                 SelectRow(set, "dgvLoginName", "admin");
                 Ui.Raise(grid.ContextMenuStrip, "OnOpening", new System.ComponentModel.CancelEventArgs());
@@ -215,6 +227,10 @@ namespace DORDANOR.Tests
                 Assert.Equal(new[] { "保存成功！" }, Ui.Messages(() => items["RtsmDisableRow"].PerformClick()));
                 Assert.True(Ui.Pump(() => Row(set, "dgvRoles", "店长")[3] == "禁用"));
                 SelectRow(set, "dgvRoles", "店长");
+                Ui.Raise(grid.ContextMenuStrip, "OnOpening", new System.ComponentModel.CancelEventArgs());
+                UserLoginMsg.loginResult.Pwd = "wrong";
+                Assert.Equal(new[] { "登录账号或密码错误，或账号已禁用！" }, Ui.Messages(() => items["RtsmEnableRole"].PerformClick()));
+                UserLoginMsg.loginResult.Pwd = "admin123";
                 Ui.Raise(grid.ContextMenuStrip, "OnOpening", new System.ComponentModel.CancelEventArgs());
                 Assert.True(items["RtsmEnableRole"].Enabled);
                 Assert.Equal(new[] { "保存成功！" }, Ui.Messages(() => items["RtsmEnableRole"].PerformClick()));
@@ -272,6 +288,39 @@ namespace DORDANOR.Tests
                 }
                 tree.TvMain.Nodes["A10001"].Nodes["B00002"].Checked = true;
                 Assert.Equal(new[] { "角色权限信息更新成功!" }, Ui.Messages(() => tree.btnSave.PerformClick()));
+            }
+        }
+
+        [Fact]
+        public void ACallThatCannotReachTheServerIsLoggedAndClosesTheWaitForm()
+        {
+            UCFunctionSet set = new UCFunctionSet();
+            using (Ui.Show(set))
+            using (FrmQuickModules form = new FrmQuickModules())
+            {
+                form.Show();
+                UserTreeView tree = Ui.Find<UserTreeView>(set, "userTreeView");
+                Assert.True(Ui.Pump(() => Boxes(form).Count == 13 && Rows(set, "dgvLoginName").Count >= 3 && Rows(set, "dgvRoles").Count >= 2));
+                ClickRole(set, "收银员");
+                Assert.True(Ui.Pump(() => Ticked(tree.TvMain.Nodes).Count == 5));
+                DataGridView grid = SelectRow(set, "dgvLoginName", "cashier");
+                Ui.Raise(grid.ContextMenuStrip, "OnOpening", new System.ComponentModel.CancelEventArgs());
+                int logged = Ui.LogEntries();
+                Ui.ServerDown(() =>
+                {
+                    Ui.Find<Button>(form, "btnOK").PerformClick();
+                    tree.btnSave.PerformClick();
+                    grid.ContextMenuStrip.Items["RtsmDisable"].PerformClick();
+                    ClickRole(set, "收银员");
+                    set.Visible = false;
+                    set.Visible = true;
+                    using (FrmQuickModules again = new FrmQuickModules())
+                    {
+                        again.Show();
+                        Assert.True(Ui.Pump(() => Ui.LogEntries() - logged == 8 && !Application.OpenForms.Cast<Form>().Any(f => f.Controls.OfType<Label>().Any(l => l.Text == "正在处理，请稍候……"))));
+                        Assert.Empty(Boxes(again));
+                    }
+                });
             }
         }
 
