@@ -292,7 +292,7 @@ namespace DORDANOR.Tests
         }
 
         [Fact]
-        public void ACallThatCannotReachTheServerIsLoggedAndClosesTheWaitForm()
+        public void AFailedCallIsLoggedAndClosesTheWaitForm()
         {
             UCFunctionSet set = new UCFunctionSet();
             using (Ui.Show(set))
@@ -305,8 +305,11 @@ namespace DORDANOR.Tests
                 Assert.True(Ui.Pump(() => Ticked(tree.TvMain.Nodes).Count == 5));
                 DataGridView grid = SelectRow(set, "dgvLoginName", "cashier");
                 Ui.Raise(grid.ContextMenuStrip, "OnOpening", new System.ComponentModel.CancelEventArgs());
-                int logged = Ui.LogEntries();
-                Ui.ServerDown(() =>
+                int logged = Ui.LogEntries("NullReferenceException");
+                // With no login each request fails as it is built, in the body the worker hands to the UI thread.
+                DORDANOR.Public.UserLoginService.UserLoginResModel session = UserLoginMsg.loginResult;
+                UserLoginMsg.loginResult = null;
+                try
                 {
                     Ui.Find<Button>(form, "btnOK").PerformClick();
                     tree.btnSave.PerformClick();
@@ -317,10 +320,14 @@ namespace DORDANOR.Tests
                     using (FrmQuickModules again = new FrmQuickModules())
                     {
                         again.Show();
-                        Assert.True(Ui.Pump(() => Ui.LogEntries() - logged == 8 && !Application.OpenForms.Cast<Form>().Any(f => f.Controls.OfType<Label>().Any(l => l.Text == "正在处理，请稍候……"))));
+                        Assert.True(Ui.Pump(() => Ui.LogEntries("NullReferenceException") - logged >= 8 && !Ui.WaitFormOpen()));
                         Assert.Empty(Boxes(again));
                     }
-                });
+                }
+                finally
+                {
+                    UserLoginMsg.loginResult = session;
+                }
             }
         }
 

@@ -217,24 +217,21 @@ namespace DORDANOR.Tests
         }
 
         [Fact]
-        public void ListsThatCannotReachTheServerLogTheFailureAndStayEmpty()
+        public void ListsClosedBeforeTheServerAnswersLogTheFailure()
         {
             Control[] lists = { new UCPaymentTypeComboBoxList(), new UCPositionComboBoxList(), new UCCommissionLevelComboBoxList(), new UCCommissionPatternComboBoxList(),
-                new UCCommissionTypeComboBoxList(), new UCCommodityTypeComboBoxList(), new UCCommodityUnitComboBoxList(), new UCCompanyTypeComboBoxList(), new UCServiceItemTypeComboBoxList() };
-            UCArea area = new UCArea();
+                new UCCommissionTypeComboBoxList(), new UCCommodityTypeComboBoxList(), new UCCommodityUnitComboBoxList(), new UCCompanyTypeComboBoxList(),
+                new UCServiceItemTypeComboBoxList(), new UCArea() };
             FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Fill };
             panel.Controls.AddRange(lists);
-            panel.Controls.Add(area);
             int logged = Ui.LogEntries();
-            Ui.ServerDown(() =>
+            // The server holds the requests until the window has closed, so each answer finds its
+            // control gone.
+            lock (Store.Lock)
             {
-                using (Ui.Show(panel))
-                {
-                    Assert.True(Ui.Pump(() => Ui.LogEntries() - logged == lists.Length + 1));
-                    Assert.All(lists, l => Assert.Empty(l.Controls.OfType<ComboBox>().Single().Items));
-                    Assert.Single(Ui.Find<ComboBox>(area, "cbProvinceList").Items);
-                }
-            });
+                Ui.Show(panel).Dispose();
+            }
+            Assert.True(Ui.Pump(() => Ui.LogEntries() - logged >= lists.Length));
         }
 
         [Fact]

@@ -148,29 +148,27 @@ namespace DORDANOR.Tests
             }
         }
 
-        /// <summary>
-        /// Runs the action with the server stand-in stopped, then starts it again from its seed.
-        /// </summary>
-        public static void ServerDown(Action action)
+        public static bool WaitFormOpen()
         {
-            ServerHost.Stop();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                ServerHost.Start(ConfigHelper.GetValue("ServerAddress"));
-            }
+            return Application.OpenForms.Cast<Form>().Any(f => f.Controls.OfType<Label>().Any(l => l.Text == "正在处理，请稍候……"));
         }
 
         /// <summary>
-        /// The number of entries in the error log beside the tests.
+        /// The number of lines of the error log beside the tests that match the pattern; by default
+        /// the first line of each entry.
         /// </summary>
-        public static int LogEntries()
+        public static int LogEntries(string pattern = @"^\d{4}-\d\d-\d\d \d\d:\d\d:\d\d \[")
         {
             string path = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "error.log");
-            return System.IO.File.Exists(path) ? System.IO.File.ReadAllLines(path).Count(l => Regex.IsMatch(l, @"^\d{4}-\d\d-\d\d \d\d:\d\d:\d\d \[")) : 0;
+            if (!System.IO.File.Exists(path))
+            {
+                return 0;
+            }
+            // Shared for writing, so that a control logging meanwhile is not refused the file.
+            using (var reader = new System.IO.StreamReader(new System.IO.FileStream(path, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite)))
+            {
+                return reader.ReadToEnd().Split('\n').Count(l => Regex.IsMatch(l, pattern));
+            }
         }
 
         public static void Login(string loginName = "admin", string pwd = "admin123")

@@ -40,7 +40,9 @@ namespace DORDANOR.Public
             {
                 if (_WaitForm != null)
                 {
-                    _WaitForm.Close();
+                    // Disposed rather than closed: Mono ignores Close on a disabled form, and on any
+                    // form while another, modal one is active.
+                    _WaitForm.Dispose();
                     _WaitForm = null;
                 }
             });
