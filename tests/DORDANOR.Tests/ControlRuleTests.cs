@@ -29,6 +29,7 @@ namespace DORDANOR.Tests
                 Assert.Equal(new[] { "已经是最后1页了！" }, Ui.Messages(() => Ui.Click(Ui.Find<Button>(paging, "picNextPage"))));
                 Ui.Click(Ui.Find<Button>(paging, "picUpPage"));
                 Ui.Click(Ui.Find<Button>(paging, "picHomePage"));
+                Assert.Equal("1/3", Ui.Find<Label>(paging, "lbIndexOf").Text);
                 Assert.Equal(new[] { 2, 3, 2, 1 }, pages);
 
                 paging.LoadPaging(new UCPaging.PageModel());
