@@ -11,7 +11,7 @@ using Xunit;
 namespace DORDANOR.Tests
 {
     /// <summary>
-    /// The screens of part 004 against the server stand-in, logged in as the seeded admin.
+    /// The function-set screens against the server stand-in, logged in as the seeded admin.
     /// </summary>
     [Collection("Server")]
     public class FunctionSetTests
