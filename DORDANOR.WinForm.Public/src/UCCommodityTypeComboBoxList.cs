@@ -74,7 +74,7 @@ namespace DORDANOR.WinForm.Public
 
         /// <summary>
         /// The minimum and maximum sizes fix the height at 20 and let the width range from 10 to
-        /// 1000 (0x3e8).
+        /// 1000.
         /// </summary>
         private void InitializeComponent()
         {
@@ -93,10 +93,10 @@ namespace DORDANOR.WinForm.Public
             base.AutoScaleMode = AutoScaleMode.None;
             base.Controls.Add(this.cbCommodityTypeBasisList);
             base.Margin = new System.Windows.Forms.Padding(0);
-            base.MaximumSize = new Size(0x3e8, 20);
+            base.MaximumSize = new Size(1000, 20);
             base.MinimumSize = new Size(10, 20);
             base.Name = "UCCommodityTypeComboBoxList";
-            base.Size = new Size(0x57, 20);
+            base.Size = new Size(87, 20);
             base.Load += new EventHandler(this.UCCommodityTypeBasisComboBoxList_Load);
             base.ResumeLayout(false);
         }

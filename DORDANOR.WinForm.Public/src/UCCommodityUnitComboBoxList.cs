@@ -75,7 +75,7 @@ namespace DORDANOR.WinForm.Public
 
         /// <summary>
         /// The minimum and maximum sizes fix the height at 20 and let the width range from 10 to
-        /// 1000 (0x3e8). The default width is 68 (0x44).
+        /// 1000. The default width is 68.
         /// </summary>
         private void InitializeComponent()
         {
@@ -88,16 +88,16 @@ namespace DORDANOR.WinForm.Public
             this.cbCommodityUnitBasisList.Location = new Point(0, 0);
             this.cbCommodityUnitBasisList.Margin = new System.Windows.Forms.Padding(0);
             this.cbCommodityUnitBasisList.Name = "cbCommodityUnitBasisList";
-            this.cbCommodityUnitBasisList.Size = new Size(0x44, 20);
+            this.cbCommodityUnitBasisList.Size = new Size(68, 20);
             this.cbCommodityUnitBasisList.TabIndex = 5;
             this.cbCommodityUnitBasisList.SelectedIndexChanged += new EventHandler(this.cbCommodityUnitBasisList_SelectedIndexChanged);
             base.AutoScaleMode = AutoScaleMode.None;
             base.Controls.Add(this.cbCommodityUnitBasisList);
             base.Margin = new System.Windows.Forms.Padding(0);
-            base.MaximumSize = new Size(0x3e8, 20);
+            base.MaximumSize = new Size(1000, 20);
             base.MinimumSize = new Size(10, 20);
             base.Name = "UCCommodityUnitComboBoxList";
-            base.Size = new Size(0x44, 20);
+            base.Size = new Size(68, 20);
             base.Load += new EventHandler(this.UCCommodityUnitBasisComboBoxList_Load);
             base.ResumeLayout(false);
         }

@@ -75,7 +75,7 @@ namespace DORDANOR.WinForm.Public
 
         /// <summary>
         /// Unlike the other lists, this one scales with the font. Its height is fixed at 20 and its
-        /// width may range from 0 to 1000 (0x3e8).
+        /// width may range from 0 to 1000.
         /// </summary>
         private void InitializeComponent()
         {
@@ -95,7 +95,7 @@ namespace DORDANOR.WinForm.Public
             this.AutoScaleMode = AutoScaleMode.Font;
             base.Controls.Add(this.cbCompanyTypeList);
             base.Margin = new System.Windows.Forms.Padding(0);
-            base.MaximumSize = new Size(0x3e8, 20);
+            base.MaximumSize = new Size(1000, 20);
             base.MinimumSize = new Size(0, 20);
             base.Name = "UCCompanyTypeComboBoxList";
             base.Size = new Size(150, 20);

@@ -140,13 +140,13 @@ namespace DORDANOR.WinForm.Public
             this.ucPaymentType.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ucPaymentType.LoadData = false;
             this.ucPaymentType.Location = new System.Drawing.Point(3, 3);
-            this.ucPaymentType.MaximumSize = new System.Drawing.Size(0x3e8, 0x16);
+            this.ucPaymentType.MaximumSize = new System.Drawing.Size(1000, 22);
             this.ucPaymentType.MinimumSize = new System.Drawing.Size(10, 20);
             this.ucPaymentType.Name = "ucPaymentType";
             this.ucPaymentType.PaymentTypeID = 0L;
-            this.ucPaymentType.Size = new System.Drawing.Size(94, 0x16);
+            this.ucPaymentType.Size = new System.Drawing.Size(94, 22);
             this.ucPaymentType.TabIndex = 1;
-            this.toolTip1.AutoPopDelay = 0x1388;
+            this.toolTip1.AutoPopDelay = 5000;
             this.toolTip1.InitialDelay = 100;
             this.toolTip1.ReshowDelay = 100;
             base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 12f);
@@ -155,8 +155,8 @@ namespace DORDANOR.WinForm.Public
             base.Controls.Add(this.tableLayoutPanel1);
             this.ForeColor = System.Drawing.Color.Transparent;
             base.Margin = new System.Windows.Forms.Padding(0);
-            base.MaximumSize = new System.Drawing.Size(0x400, 30);
-            base.MinimumSize = new System.Drawing.Size(300, 0x1c);
+            base.MaximumSize = new System.Drawing.Size(1024, 30);
+            base.MinimumSize = new System.Drawing.Size(300, 28);
             base.Name = "UCPaymentItem";
             base.Size = new System.Drawing.Size(370, 30);
             this.tableLayoutPanel1.ResumeLayout(false);
