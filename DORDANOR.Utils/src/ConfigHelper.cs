@@ -14,7 +14,7 @@ namespace DORDANOR.Utils
             string result = "";
             try
             {
-                result = System.Configuration.ConfigurationManager.AppSettings[key].ToString().Trim();
+                result = System.Configuration.ConfigurationManager.AppSettings[key].Trim();
             }
             catch (Exception) { }
 

@@ -22,7 +22,6 @@ namespace DORDANOR.Utils
             TService service = channelFactory.CreateChannel();
             var clientChannel = (IClientChannel)service;
             TReturn result = default(TReturn);
-            var url = channelFactory.Endpoint.ListenUri.ToString();
             // Mono's HTTP client resumes its awaits on the current synchronization context. On the
             // UI thread, which this call blocks, the request would then wait until it times out, so
             // the call runs without one.
@@ -96,7 +95,6 @@ namespace DORDANOR.Utils
             // Only opens and closes a channel, so a failure to connect is silently ignored.
             var channelFactory = new ChannelFactory<TService>("*");
             var clientChannel = (IClientChannel)channelFactory.CreateChannel();
-            var url = channelFactory.Endpoint.ListenUri.ToString();
             try
             {
                 clientChannel.Open();

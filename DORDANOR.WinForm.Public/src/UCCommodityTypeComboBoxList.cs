@@ -8,7 +8,6 @@ namespace DORDANOR.WinForm.Public
     using System;
     using System.ComponentModel;
     using System.Drawing;
-    using System.Runtime.CompilerServices;
     using System.Threading;
     using System.Windows.Forms;
 

@@ -5,7 +5,6 @@ namespace DORDANOR.WinForm.Public
     using System;
     using System.ComponentModel;
     using System.Drawing;
-    using System.Runtime.CompilerServices;
     using System.Windows.Forms;
 
     /// <summary>

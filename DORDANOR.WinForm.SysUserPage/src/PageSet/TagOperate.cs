@@ -62,7 +62,7 @@ namespace DORDANOR.WinForm.SysUserPage.PageSet
         {
             // The main console tab is recognised only by its display text, so renaming that tab
             // disables this guard.
-            if (shutDownLabel.Text.Trim().TrimStart(new char[] { }) == "控制台")
+            if (shutDownLabel.Text.Trim() == "控制台")
             {
                 MessageBoxForm.ShowMessage("不能关闭主控制台区!");
                 return;
@@ -103,14 +103,10 @@ namespace DORDANOR.WinForm.SysUserPage.PageSet
         /// </summary>
         public static void SetMarkBackColor(Label nowLabel, Panel panelItems, Panel formItem, bool createNew)
         {
-            bool TrueValue = true;
             //当选项卡是新建的，就实现Tab选项卡的切换
             if (createNew)
             {
-                if (createNew == TrueValue)
-                {
-                    SetMarkActivation(nowLabel, panelItems, formItem);
-                }
+                SetMarkActivation(nowLabel, panelItems, formItem);
             }
             else
             {
