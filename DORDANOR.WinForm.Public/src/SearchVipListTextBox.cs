@@ -467,7 +467,7 @@ namespace DORDANOR.WinForm.Public
 
         private System.ComponentModel.IContainer components = null;
         private DataGridView dgvVipUserList;
-        private DataGridViewTextBoxColumn VIpName;
+        private DataGridViewTextBoxColumn VipName;
         private DataGridViewTextBoxColumn Phone;
         private DataGridViewTextBoxColumn VipNumber;
         private DataGridViewTextBoxColumn Gender;
@@ -489,7 +489,7 @@ namespace DORDANOR.WinForm.Public
         {
             DataGridViewCellStyle selectCellStyle = new DataGridViewCellStyle();
             this.dgvVipUserList = new DataGridView();
-            this.VIpName = new DataGridViewTextBoxColumn();
+            this.VipName = new DataGridViewTextBoxColumn();
             this.Phone = new DataGridViewTextBoxColumn();
             this.VipNumber = new DataGridViewTextBoxColumn();
             this.Gender = new DataGridViewTextBoxColumn();
@@ -507,7 +507,7 @@ namespace DORDANOR.WinForm.Public
             this.dgvVipUserList.BackgroundColor = Color.White;
             this.dgvVipUserList.ColumnHeadersHeight = 28;
             this.dgvVipUserList.Columns.AddRange(new DataGridViewColumn[] {
-                this.VIpName,
+                this.VipName,
                 this.Phone,
                 this.VipNumber,
                 this.Gender,
@@ -527,13 +527,13 @@ namespace DORDANOR.WinForm.Public
             this.dgvVipUserList.KeyDown += new KeyEventHandler(this.dgvVipUserList_KeyDown);
             this.dgvVipUserList.Leave += (sender, e) => this.SearchVipListTextBox_Leave(this, e);
             // 
-            // VIpName
+            // VipName
             // 
-            this.VIpName.FillWeight = 65F;
-            this.VIpName.HeaderText = "姓名";
-            this.VIpName.Name = "VIpName";
-            this.VIpName.ReadOnly = true;
-            this.VIpName.Width = 65;
+            this.VipName.FillWeight = 65F;
+            this.VipName.HeaderText = "姓名";
+            this.VipName.Name = "VipName";
+            this.VipName.ReadOnly = true;
+            this.VipName.Width = 65;
             // 
             // Phone
             // 

@@ -235,14 +235,14 @@ namespace DORDANOR.WinForm.Public
                 // For example, county C with parent T, whose parent is P, selects P, then T, then
                 // C. The empty Area fallback avoids a null reference when a code is unknown.
                 string cityCode = (_AreaList.FirstOrDefault(p => p.AreaCode == _AreaCode) ?? new Area()).ParentAreaCode;
-                string proviceCode = (_AreaList.FirstOrDefault(p => p.AreaCode == cityCode) ?? new Area()).ParentAreaCode;
+                string provinceCode = (_AreaList.FirstOrDefault(p => p.AreaCode == cityCode) ?? new Area()).ParentAreaCode;
 
                 // The order is required. Selecting a province refills the city box, and selecting
                 // a city refills the county box, so each loop only sees the items set up by the
                 // step before it.
                 foreach (var item in cbProvinceList.Items)
                 {
-                    if ((item as Area).AreaCode == proviceCode)
+                    if ((item as Area).AreaCode == provinceCode)
                     {
                         cbProvinceList.SelectedIndex = cbProvinceList.Items.IndexOf(item);
                     }

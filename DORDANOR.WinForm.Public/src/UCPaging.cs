@@ -18,12 +18,12 @@ namespace DORDANOR.WinForm.Public
         private FlowLayoutPanel flowLayoutPanel1;
         private Label lbIndexOf;
         public Label lbMessage;
-        private Label lbTtlePagCount;
+        private Label lbTotalPageCount;
         private PageModel _Page = new PageModel();
-        private Button picHomePage;
-        private Button picLastPage;
-        private Button picNextPage;
-        private Button picUpPage;
+        private Button btnHomePage;
+        private Button btnLastPage;
+        private Button btnNextPage;
+        private Button btnUpPage;
         private TextBox txtPageSize;
 
         public UCPaging()
@@ -162,18 +162,18 @@ namespace DORDANOR.WinForm.Public
 
         /// <summary>
         /// The panel flows right to left, so the first control added sits rightmost. Read left to
-        /// right, the bar shows lbMessage, the size box, lbTtlePagCount, then home, previous,
+        /// right, the bar shows lbMessage, the size box, lbTotalPageCount, then home, previous,
         /// index, next and last.
         /// </summary>
         private void InitializeComponent()
         {
             this.lbIndexOf = new Label();
             this.flowLayoutPanel1 = new FlowLayoutPanel();
-            this.picLastPage = new Button();
-            this.picNextPage = new Button();
-            this.picUpPage = new Button();
-            this.picHomePage = new Button();
-            this.lbTtlePagCount = new Label();
+            this.btnLastPage = new Button();
+            this.btnNextPage = new Button();
+            this.btnUpPage = new Button();
+            this.btnHomePage = new Button();
+            this.lbTotalPageCount = new Label();
             this.txtPageSize = new TextBox();
             this.lbMessage = new Label();
             this.flowLayoutPanel1.SuspendLayout();
@@ -187,12 +187,12 @@ namespace DORDANOR.WinForm.Public
             this.lbIndexOf.TabIndex = 7;
             this.lbIndexOf.Text = "1/1";
             this.lbIndexOf.TextAlign = ContentAlignment.MiddleCenter;
-            this.flowLayoutPanel1.Controls.Add(this.picLastPage);
-            this.flowLayoutPanel1.Controls.Add(this.picNextPage);
+            this.flowLayoutPanel1.Controls.Add(this.btnLastPage);
+            this.flowLayoutPanel1.Controls.Add(this.btnNextPage);
             this.flowLayoutPanel1.Controls.Add(this.lbIndexOf);
-            this.flowLayoutPanel1.Controls.Add(this.picUpPage);
-            this.flowLayoutPanel1.Controls.Add(this.picHomePage);
-            this.flowLayoutPanel1.Controls.Add(this.lbTtlePagCount);
+            this.flowLayoutPanel1.Controls.Add(this.btnUpPage);
+            this.flowLayoutPanel1.Controls.Add(this.btnHomePage);
+            this.flowLayoutPanel1.Controls.Add(this.lbTotalPageCount);
             this.flowLayoutPanel1.Controls.Add(this.txtPageSize);
             this.flowLayoutPanel1.Controls.Add(this.lbMessage);
             this.flowLayoutPanel1.Dock = DockStyle.Fill;
@@ -201,59 +201,59 @@ namespace DORDANOR.WinForm.Public
             this.flowLayoutPanel1.Name = "flowLayoutPanel1";
             this.flowLayoutPanel1.Size = new Size(550, 30);
             this.flowLayoutPanel1.TabIndex = 10;
-            this.picLastPage.BackColor = Color.Transparent;
-            this.picLastPage.BackgroundImage = DORDANOR.WinForm.Public.Properties.Resources.尾页;
-            this.picLastPage.BackgroundImageLayout = ImageLayout.Stretch;
-            this.picLastPage.FlatAppearance.BorderSize = 0;
-            this.picLastPage.FlatStyle = FlatStyle.Flat;
-            this.picLastPage.Location = new Point(517, 3);
-            this.picLastPage.Margin = new Padding(3, 3, 10, 3);
-            this.picLastPage.Name = "picLastPage";
-            this.picLastPage.Size = new Size(23, 23);
-            this.picLastPage.TabIndex = 17;
-            this.picLastPage.UseVisualStyleBackColor = false;
-            this.picLastPage.Click += new EventHandler(this.btnLastPage_Click);
-            this.picNextPage.BackColor = Color.Transparent;
-            this.picNextPage.BackgroundImage = DORDANOR.WinForm.Public.Properties.Resources.下一页;
-            this.picNextPage.BackgroundImageLayout = ImageLayout.Stretch;
-            this.picNextPage.FlatAppearance.BorderSize = 0;
-            this.picNextPage.FlatStyle = FlatStyle.Flat;
-            this.picNextPage.Location = new Point(488, 3);
-            this.picNextPage.Name = "picNextPage";
-            this.picNextPage.Size = new Size(23, 23);
-            this.picNextPage.TabIndex = 16;
-            this.picNextPage.UseVisualStyleBackColor = false;
-            this.picNextPage.Click += new EventHandler(this.btnNextPage_Click);
-            this.picUpPage.BackColor = Color.Transparent;
-            this.picUpPage.BackgroundImage = DORDANOR.WinForm.Public.Properties.Resources.上一页;
-            this.picUpPage.BackgroundImageLayout = ImageLayout.Stretch;
-            this.picUpPage.FlatAppearance.BorderSize = 0;
-            this.picUpPage.FlatStyle = FlatStyle.Flat;
-            this.picUpPage.Location = new Point(403, 3);
-            this.picUpPage.Name = "picUpPage";
-            this.picUpPage.Size = new Size(23, 23);
-            this.picUpPage.TabIndex = 15;
-            this.picUpPage.UseVisualStyleBackColor = false;
-            this.picUpPage.Click += new EventHandler(this.btnUpPage_Click);
-            this.picHomePage.BackColor = Color.Transparent;
-            this.picHomePage.BackgroundImage = DORDANOR.WinForm.Public.Properties.Resources.首页;
-            this.picHomePage.BackgroundImageLayout = ImageLayout.Stretch;
-            this.picHomePage.FlatAppearance.BorderSize = 0;
-            this.picHomePage.FlatStyle = FlatStyle.Flat;
-            this.picHomePage.Location = new Point(374, 3);
-            this.picHomePage.Name = "picHomePage";
-            this.picHomePage.Size = new Size(23, 23);
-            this.picHomePage.TabIndex = 14;
-            this.picHomePage.UseVisualStyleBackColor = false;
-            this.picHomePage.Click += new EventHandler(this.btnHomePage_Click);
-            this.lbTtlePagCount.Location = new Point(271, 3);
-            this.lbTtlePagCount.Margin = new Padding(3);
-            this.lbTtlePagCount.MinimumSize = new Size(97, 23);
-            this.lbTtlePagCount.Name = "lbTtlePagCount";
-            this.lbTtlePagCount.Size = new Size(97, 23);
-            this.lbTtlePagCount.TabIndex = 0;
-            this.lbTtlePagCount.Text = "条，共0页";
-            this.lbTtlePagCount.TextAlign = ContentAlignment.MiddleLeft;
+            this.btnLastPage.BackColor = Color.Transparent;
+            this.btnLastPage.BackgroundImage = DORDANOR.WinForm.Public.Properties.Resources.尾页;
+            this.btnLastPage.BackgroundImageLayout = ImageLayout.Stretch;
+            this.btnLastPage.FlatAppearance.BorderSize = 0;
+            this.btnLastPage.FlatStyle = FlatStyle.Flat;
+            this.btnLastPage.Location = new Point(517, 3);
+            this.btnLastPage.Margin = new Padding(3, 3, 10, 3);
+            this.btnLastPage.Name = "btnLastPage";
+            this.btnLastPage.Size = new Size(23, 23);
+            this.btnLastPage.TabIndex = 17;
+            this.btnLastPage.UseVisualStyleBackColor = false;
+            this.btnLastPage.Click += new EventHandler(this.btnLastPage_Click);
+            this.btnNextPage.BackColor = Color.Transparent;
+            this.btnNextPage.BackgroundImage = DORDANOR.WinForm.Public.Properties.Resources.下一页;
+            this.btnNextPage.BackgroundImageLayout = ImageLayout.Stretch;
+            this.btnNextPage.FlatAppearance.BorderSize = 0;
+            this.btnNextPage.FlatStyle = FlatStyle.Flat;
+            this.btnNextPage.Location = new Point(488, 3);
+            this.btnNextPage.Name = "btnNextPage";
+            this.btnNextPage.Size = new Size(23, 23);
+            this.btnNextPage.TabIndex = 16;
+            this.btnNextPage.UseVisualStyleBackColor = false;
+            this.btnNextPage.Click += new EventHandler(this.btnNextPage_Click);
+            this.btnUpPage.BackColor = Color.Transparent;
+            this.btnUpPage.BackgroundImage = DORDANOR.WinForm.Public.Properties.Resources.上一页;
+            this.btnUpPage.BackgroundImageLayout = ImageLayout.Stretch;
+            this.btnUpPage.FlatAppearance.BorderSize = 0;
+            this.btnUpPage.FlatStyle = FlatStyle.Flat;
+            this.btnUpPage.Location = new Point(403, 3);
+            this.btnUpPage.Name = "btnUpPage";
+            this.btnUpPage.Size = new Size(23, 23);
+            this.btnUpPage.TabIndex = 15;
+            this.btnUpPage.UseVisualStyleBackColor = false;
+            this.btnUpPage.Click += new EventHandler(this.btnUpPage_Click);
+            this.btnHomePage.BackColor = Color.Transparent;
+            this.btnHomePage.BackgroundImage = DORDANOR.WinForm.Public.Properties.Resources.首页;
+            this.btnHomePage.BackgroundImageLayout = ImageLayout.Stretch;
+            this.btnHomePage.FlatAppearance.BorderSize = 0;
+            this.btnHomePage.FlatStyle = FlatStyle.Flat;
+            this.btnHomePage.Location = new Point(374, 3);
+            this.btnHomePage.Name = "btnHomePage";
+            this.btnHomePage.Size = new Size(23, 23);
+            this.btnHomePage.TabIndex = 14;
+            this.btnHomePage.UseVisualStyleBackColor = false;
+            this.btnHomePage.Click += new EventHandler(this.btnHomePage_Click);
+            this.lbTotalPageCount.Location = new Point(271, 3);
+            this.lbTotalPageCount.Margin = new Padding(3);
+            this.lbTotalPageCount.MinimumSize = new Size(97, 23);
+            this.lbTotalPageCount.Name = "lbTotalPageCount";
+            this.lbTotalPageCount.Size = new Size(97, 23);
+            this.lbTotalPageCount.TabIndex = 0;
+            this.lbTotalPageCount.Text = "条，共0页";
+            this.lbTotalPageCount.TextAlign = ContentAlignment.MiddleLeft;
             this.txtPageSize.Location = new Point(240, 5);
             this.txtPageSize.Margin = new Padding(3, 5, 3, 5);
             this.txtPageSize.MaximumSize = new Size(25, 19);
@@ -291,13 +291,13 @@ namespace DORDANOR.WinForm.Public
                 // Keeps a reference to the caller's model, so the page buttons change the host's
                 // own PageModel instance.
                 this._Page = page;
-                // With zero records, lbTtlePagCount keeps whatever text it had before.
+                // With zero records, lbTotalPageCount keeps whatever text it had before.
                 if (this._Page.TotalCount > 0)
                 {
                     // With TotalCount 120 and TotalPageCount 3, the bar reads "共120条记录，每页 [50]
                     // 条，共3页". The 3 comes from the host.
                     this.lbMessage.Text = "共" + this._Page.TotalCount + "条记录，每页";
-                    this.lbTtlePagCount.Text = "条，共" + this._Page.TotalPageCount + "页";
+                    this.lbTotalPageCount.Text = "条，共" + this._Page.TotalPageCount + "页";
                     this.lbIndexOf.Text = string.Format("{0}/{1}", _Page.PageIndex,_Page.TotalPageCount);
                 }
                 else

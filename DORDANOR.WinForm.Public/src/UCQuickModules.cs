@@ -55,7 +55,7 @@ namespace DORDANOR.WinForm.Public
             {
                 // The key is the module code, used both as the resource image name and as the tab
                 // name passed on click.
-                string strMduleCode = quickList.Key;
+                string strModuleCode = quickList.Key;
                 string strValue = quickList.Value;
                 // Value is "superCode#nameSpace&showName", with '#' before '&'. For
                 // "S1#Ns.FormA&Title", '#' is at 2 and '&' at 11 of 17 characters, giving "S1",
@@ -67,14 +67,14 @@ namespace DORDANOR.WinForm.Public
                 // errors are only logged.
                 _NameSpace = strValue.Substring(strValue.IndexOf("#") + 1, strValue.IndexOf("&") - strValue.IndexOf("#") - 1);
                 //根据当前code获取图片ModulesCode
-                picMian.Image = GetResourceImage(strMduleCode);
+                picMian.Image = GetResourceImage(strModuleCode);
                 //根据当前code获取菜单ModulesName
                 lbMain.Text = _ShowName;
                 // Each call adds another handler, so calling this twice opens the module twice per
                 // click. _NameSpace and _ShowName are read at click time, so later changes to
                 // NameSpace or ShowName take effect, while the module code is fixed now.
                 picMian.Click += new EventHandler(
-                    (sender, e) => PicMain_Click(sender, e, _NameSpace, strMduleCode, _ShowName, true)
+                    (sender, e) => PicMain_Click(sender, e, _NameSpace, strModuleCode, _ShowName, true)
                 );
             }
             catch (Exception ex)

@@ -22,19 +22,19 @@ namespace DORDANOR.Tests
                 paging.LoadPaging(new UCPaging.PageModel { PageIndex = 1, TotalCount = 120, TotalPageCount = 3 });
                 Assert.Equal("共120条记录，每页", paging.lbMessage.Text);
 
-                Assert.Equal(new[] { "已经是第一页了！" }, Ui.Messages(() => Ui.Click(Ui.Find<Button>(paging, "picHomePage"))));
-                Ui.Click(Ui.Find<Button>(paging, "picNextPage"));
-                Ui.Click(Ui.Find<Button>(paging, "picLastPage"));
+                Assert.Equal(new[] { "已经是第一页了！" }, Ui.Messages(() => Ui.Click(Ui.Find<Button>(paging, "btnHomePage"))));
+                Ui.Click(Ui.Find<Button>(paging, "btnNextPage"));
+                Ui.Click(Ui.Find<Button>(paging, "btnLastPage"));
                 Assert.Equal("3/3", Ui.Find<Label>(paging, "lbIndexOf").Text);
-                Assert.Equal(new[] { "已经是最后1页了！" }, Ui.Messages(() => Ui.Click(Ui.Find<Button>(paging, "picNextPage"))));
-                Ui.Click(Ui.Find<Button>(paging, "picUpPage"));
-                Ui.Click(Ui.Find<Button>(paging, "picHomePage"));
+                Assert.Equal(new[] { "已经是最后1页了！" }, Ui.Messages(() => Ui.Click(Ui.Find<Button>(paging, "btnNextPage"))));
+                Ui.Click(Ui.Find<Button>(paging, "btnUpPage"));
+                Ui.Click(Ui.Find<Button>(paging, "btnHomePage"));
                 Assert.Equal("1/3", Ui.Find<Label>(paging, "lbIndexOf").Text);
                 Assert.Equal(new[] { 2, 3, 2, 1 }, pages);
 
                 paging.LoadPaging(new UCPaging.PageModel());
                 Assert.Equal("没有找到任何相关信息", paging.lbMessage.Text);
-                Assert.Equal(new[] { "已经是最后1页了！" }, Ui.Messages(() => Ui.Click(Ui.Find<Button>(paging, "picLastPage"))));
+                Assert.Equal(new[] { "已经是最后1页了！" }, Ui.Messages(() => Ui.Click(Ui.Find<Button>(paging, "btnLastPage"))));
             }
         }
 
