@@ -27,8 +27,8 @@ namespace DORDANOR.WinForm.SysFunctionSet
 		/// These start as empty records so the menu handlers can read them before any row is
 		/// clicked. A row click replaces them with the record held in that row's Tag.
 		/// </summary>
-		User use = new User();
-		Role rol = new Role();
+		User selectedUser = new User();
+		Role selectedRole = new Role();
 		#endregion
 
 		public UCFunctionSet()
@@ -273,7 +273,7 @@ namespace DORDANOR.WinForm.SysFunctionSet
 					MessageBoxForm.ShowMessage( "请在列表中选择要修改的账号!" );
 					return;
 				}
-				using( FrmLoginName frmLoginName = new FrmLoginName(use) )
+				using( FrmLoginName frmLoginName = new FrmLoginName(selectedUser) )
 				{
 					frmLoginName.ShowDialog();
 					if( frmLoginName.DialogResult == DialogResult.OK )
@@ -296,7 +296,7 @@ namespace DORDANOR.WinForm.SysFunctionSet
 		/// </summary>
 		/// <param name="sender"></param>
 		/// <param name="e"></param>
-		void EndableLoginName_Click( object sender , EventArgs e )
+		void EnableLoginName_Click( object sender , EventArgs e )
 		{
 			try
 			{
@@ -358,10 +358,10 @@ namespace DORDANOR.WinForm.SysFunctionSet
 					   {
 						   // The request carries a copy of the row's record, so a rejected save leaves the
 						   // record in the row's Tag as the grid shows it.
-						   User user = new User { UserID = use.UserID , LoginName = use.LoginName , Pwd = use.Pwd , UserName = use.UserName , RoleID = use.RoleID , RoleName = use.RoleName , CompanyName = use.CompanyName , StatusName = use.StatusName };
+						   User user = new User { UserID = selectedUser.UserID , LoginName = selectedUser.LoginName , Pwd = selectedUser.Pwd , UserName = selectedUser.UserName , RoleID = selectedUser.RoleID , RoleName = selectedUser.RoleName , CompanyName = selectedUser.CompanyName , StatusName = selectedUser.StatusName };
 						   // The gender is turned into a code before saving. "男" becomes "M" and any
 						   // other value becomes "W".
-						   user.Gender = use.Gender == "男" ? "M" : "W";
+						   user.Gender = selectedUser.Gender == "男" ? "M" : "W";
 						   user.Status = status;
 						   SaveLoginNameRequest request = new SaveLoginNameRequest
 						   {
@@ -441,7 +441,7 @@ namespace DORDANOR.WinForm.SysFunctionSet
 					MessageBoxForm.ShowMessage( "请在列表中选择要修改的角色!" );
 					return;
 				}
-				using( FrmRoleManager frmRoleManager = new FrmRoleManager(rol) )
+				using( FrmRoleManager frmRoleManager = new FrmRoleManager(selectedRole) )
 				{
 					frmRoleManager.ShowDialog();
 					if( frmRoleManager.DialogResult == DialogResult.OK )
@@ -518,7 +518,7 @@ namespace DORDANOR.WinForm.SysFunctionSet
 			// Unlike the account path, this runs straight on the calling thread, with no wait
 			// form.
 			// The request carries a copy of the row's record, as for accounts.
-			Role role = new Role { RoleID = rol.RoleID , RoleName = rol.RoleName , CompanyName = rol.CompanyName , StatusName = rol.StatusName , Notes = rol.Notes };
+			Role role = new Role { RoleID = selectedRole.RoleID , RoleName = selectedRole.RoleName , CompanyName = selectedRole.CompanyName , StatusName = selectedRole.StatusName , Notes = selectedRole.Notes };
 			role.Status = status;
 			SaveRoleRequest request = new SaveRoleRequest
 			{
@@ -552,7 +552,7 @@ namespace DORDANOR.WinForm.SysFunctionSet
 			{
 				if( e.RowIndex >= 0 )
 				{
-					use = dgvLoginName.Rows[e.RowIndex].Tag as User;
+					selectedUser = dgvLoginName.Rows[e.RowIndex].Tag as User;
 				}
 			}
 			catch( Exception ex )
@@ -580,7 +580,7 @@ namespace DORDANOR.WinForm.SysFunctionSet
 						// menu and the edit actions act on the row that was clicked.
 						dgvLoginName.ClearSelection();
 						dgvLoginName.Rows[e.RowIndex].Selected = true;
-						use = dgvLoginName.Rows[e.RowIndex].Tag as User;
+						selectedUser = dgvLoginName.Rows[e.RowIndex].Tag as User;
 					}
 				}
 			}
@@ -603,9 +603,9 @@ namespace DORDANOR.WinForm.SysFunctionSet
 			{
 				if( e.RowIndex >= 0 )
 				{
-					rol = dgvRoles.Rows[e.RowIndex].Tag as Role;
+					selectedRole = dgvRoles.Rows[e.RowIndex].Tag as Role;
 					//超级管理员菜单不可选择
-					if( rol.RoleName == "超级管理员" )
+					if( selectedRole.RoleName == "超级管理员" )
 					{
 						userTreeView.TvMain.CheckBoxes = false;
 						userTreeView.btnSave.Enabled = false;
@@ -618,7 +618,7 @@ namespace DORDANOR.WinForm.SysFunctionSet
 				}
 				// This also runs for a header click (RowIndex below 0). In that case the
 				// previously selected role's functions are reloaded.
-				UserLoginMsg.nowSelectRoleID = rol.RoleID;
+				UserLoginMsg.nowSelectRoleID = selectedRole.RoleID;
 				SelectRoleEntry();
 			}
 			catch( Exception ex )
@@ -644,7 +644,7 @@ namespace DORDANOR.WinForm.SysFunctionSet
 					{
 						dgvRoles.ClearSelection();
 						dgvRoles.Rows[e.RowIndex].Selected = true;
-						rol = dgvRoles.Rows[e.RowIndex].Tag as Role;
+						selectedRole = dgvRoles.Rows[e.RowIndex].Tag as Role;
 					}
 				}
 
@@ -740,7 +740,7 @@ namespace DORDANOR.WinForm.SysFunctionSet
 		private void cmsLoginName_Opening( object sender , System.ComponentModel.CancelEventArgs e )
 		{
 			// The "admin" account can never be enabled or disabled from the menu.
-			if( use.LoginName == "admin" )
+			if( selectedUser.LoginName == "admin" )
 			{
 				RtsmEnable.Enabled = false;
 				RtsmDisable.Enabled = false;
@@ -748,7 +748,7 @@ namespace DORDANOR.WinForm.SysFunctionSet
 			}
 			// "T" means enabled and "F" means disabled. Any other status leaves both items as they
 			// were last set.
-			switch( use.Status )
+			switch( selectedUser.Status )
 			{
 				case "T":
 					RtsmEnable.Enabled = false;
@@ -771,15 +771,15 @@ namespace DORDANOR.WinForm.SysFunctionSet
 		private void cmsRole_Opening( object sender , System.ComponentModel.CancelEventArgs e )
 		{
 			// Same status rule as for accounts, but no role is exempt here.
-			switch( rol.Status )
+			switch( selectedRole.Status )
 			{
 				case "T":
 					RtsmEnableRole.Enabled = false;
-					RtsmDisableRow.Enabled = true;
+					RtsmDisableRole.Enabled = true;
 					break;
 				case "F":
 					RtsmEnableRole.Enabled = true;
-					RtsmDisableRow.Enabled = false;
+					RtsmDisableRole.Enabled = false;
 					break;
 			}
 		}
@@ -822,7 +822,7 @@ namespace DORDANOR.WinForm.SysFunctionSet
 			this.RtsmEditRole = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
 			this.RtsmEnableRole = new System.Windows.Forms.ToolStripMenuItem();
-			this.RtsmDisableRow = new System.Windows.Forms.ToolStripMenuItem();
+			this.RtsmDisableRole = new System.Windows.Forms.ToolStripMenuItem();
 			this.groupBox1 = new System.Windows.Forms.GroupBox();
 			this.menuStrip1 = new System.Windows.Forms.MenuStrip();
 			this.tsmAddRole = new System.Windows.Forms.ToolStripMenuItem();
@@ -927,7 +927,7 @@ namespace DORDANOR.WinForm.SysFunctionSet
 			this.RtsmEnable.Name = "RtsmEnable";
 			this.RtsmEnable.Size = new System.Drawing.Size( 148 , 22 );
 			this.RtsmEnable.Text = "启用账号";
-			this.RtsmEnable.Click += new System.EventHandler( this.EndableLoginName_Click );
+			this.RtsmEnable.Click += new System.EventHandler( this.EnableLoginName_Click );
 			// 
 			// RtsmDisable
 			// 
@@ -996,7 +996,7 @@ namespace DORDANOR.WinForm.SysFunctionSet
             this.RtsmEditRole,
             this.toolStripSeparator4,
             this.RtsmEnableRole,
-            this.RtsmDisableRow} );
+            this.RtsmDisableRole} );
 			this.cmsRole.Name = "cmsLoginName";
 			this.cmsRole.RenderMode = System.Windows.Forms.ToolStripRenderMode.System;
 			this.cmsRole.Size = new System.Drawing.Size( 149 , 98 );
@@ -1029,13 +1029,13 @@ namespace DORDANOR.WinForm.SysFunctionSet
 			this.RtsmEnableRole.Text = "启用角色";
 			this.RtsmEnableRole.Click += new System.EventHandler( this.EnableRole_Click );
 			// 
-			// RtsmDisableRow
+			// RtsmDisableRole
 			// 
-			this.RtsmDisableRow.Enabled = false;
-			this.RtsmDisableRow.Name = "RtsmDisableRow";
-			this.RtsmDisableRow.Size = new System.Drawing.Size( 148 , 22 );
-			this.RtsmDisableRow.Text = "禁用角色";
-			this.RtsmDisableRow.Click += new System.EventHandler( this.DisableRole_Click );
+			this.RtsmDisableRole.Enabled = false;
+			this.RtsmDisableRole.Name = "RtsmDisableRole";
+			this.RtsmDisableRole.Size = new System.Drawing.Size( 148 , 22 );
+			this.RtsmDisableRole.Text = "禁用角色";
+			this.RtsmDisableRole.Click += new System.EventHandler( this.DisableRole_Click );
 			// 
 			// groupBox1
 			// 
@@ -1269,7 +1269,7 @@ namespace DORDANOR.WinForm.SysFunctionSet
 		private ToolStripMenuItem RtsmEditRole;
 		private ToolStripSeparator toolStripSeparator4;
 		private ToolStripMenuItem RtsmEnableRole;
-		private ToolStripMenuItem RtsmDisableRow;
+		private ToolStripMenuItem RtsmDisableRole;
 		private Label label5;
 		private ToolStripMenuItem tsmAddLogin;
 		private ToolStripMenuItem tsmEditLogin;

@@ -224,7 +224,7 @@ namespace DORDANOR.Tests
                 ToolStripItemCollection items = grid.ContextMenuStrip.Items;
                 SelectRow(set, "dgvRoles", "店长");
                 Ui.Raise(grid.ContextMenuStrip, "OnOpening", new System.ComponentModel.CancelEventArgs());
-                Assert.Equal(new[] { "保存成功！" }, Ui.Messages(() => items["RtsmDisableRow"].PerformClick()));
+                Assert.Equal(new[] { "保存成功！" }, Ui.Messages(() => items["RtsmDisableRole"].PerformClick()));
                 Assert.True(Ui.Pump(() => Row(set, "dgvRoles", "店长")[3] == "禁用"));
                 SelectRow(set, "dgvRoles", "店长");
                 Ui.Raise(grid.ContextMenuStrip, "OnOpening", new System.ComponentModel.CancelEventArgs());

@@ -113,7 +113,7 @@ namespace DORDANOR.Tests
                 Assert.Equal(console.Name, UserPage.NowSelectMark);
                 Assert.True(Body(page, console).Visible);
 
-                Assert.Equal(new[] { "不能关闭主控制台区!" }, Ui.Messages(() => TagOperate.CLosePage(console, tabs, bodies)));
+                Assert.Equal(new[] { "不能关闭主控制台区!" }, Ui.Messages(() => TagOperate.ClosePage(console, tabs, bodies)));
                 Assert.Single(Tabs(page));
             }
         }

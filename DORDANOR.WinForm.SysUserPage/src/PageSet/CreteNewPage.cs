@@ -17,7 +17,7 @@ namespace DORDANOR.WinForm.SysUserPage.PageSet
         /// <summary>
         /// 声明私有字段
         /// </summary>
-        private static CreteNewPage MyForms = null;
+        private static CreteNewPage _Instance = null;
         /// <summary>
         /// Only ever grows, so tab names stay unique even after tabs close. Reusing a count of open
         /// tabs would give a new tab the same name as an open one.
@@ -33,11 +33,11 @@ namespace DORDANOR.WinForm.SysUserPage.PageSet
         /// </summary>
         public static CreteNewPage Instance()
         {
-            if (MyForms == null)
+            if (_Instance == null)
             {
-                MyForms = new CreteNewPage();
+                _Instance = new CreteNewPage();
             }
-            return MyForms;
+            return _Instance;
         }
         #endregion
 
@@ -77,7 +77,7 @@ namespace DORDANOR.WinForm.SysUserPage.PageSet
             PicClose.SizeMode = PictureBoxSizeMode.StretchImage;
             PicClose.BorderStyle = BorderStyle.None;
             PicClose.Location = new Point(114, 12);
-            PicClose.Click += (sender, e) => TagOperate.CLosePage(TabBottomLabel, tabPageItems, formItems);
+            PicClose.Click += (sender, e) => TagOperate.ClosePage(TabBottomLabel, tabPageItems, formItems);
             PicClose.MouseEnter += (sender, e) => TagOperate.PicClose_MouseEnter(PicClose, sender, e);
             PicClose.MouseLeave += (sender, e) => TagOperate.PicClose_MouseLeave(PicClose, sender, e);
             TabBottomLabel.MouseEnter += (sender, e) => TagOperate.TabBottomLabel_MouseEnter(TabBottomLabel, sender, e);
@@ -119,7 +119,7 @@ namespace DORDANOR.WinForm.SysUserPage.PageSet
             TabBottomLabel.Text = "   " + showText;
             TabBottomLabel.Tag = TabBottomLabel.Name;
             PictureBox PicClose = new PictureBox();
-            // When showClose is false the button is hidden, but CLosePage can still close the tab
+            // When showClose is false the button is hidden, but ClosePage can still close the tab
             // by other callers. Only the text "控制台" is refused.
             PicClose.Visible = showClose;
             PicClose.Name = System.Convert.ToString(TabBottomLabel.Tag);
@@ -133,7 +133,7 @@ namespace DORDANOR.WinForm.SysUserPage.PageSet
             PicClose.BorderStyle = BorderStyle.None;
             PicClose.Image = Resources.Close;
             PicClose.Location = new Point(106, 6);
-            PicClose.Click += (sender, e) => TagOperate.CLosePage(TabBottomLabel, tabPageItems, formItems);
+            PicClose.Click += (sender, e) => TagOperate.ClosePage(TabBottomLabel, tabPageItems, formItems);
             PicClose.MouseEnter += (sender, e) => TagOperate.PicClose_MouseEnter(PicClose, sender, e);
             PicClose.MouseLeave += (sender, e) => TagOperate.PicClose_MouseLeave(PicClose, sender, e);
             TabBottomLabel.MouseEnter += (sender, e) => TagOperate.TabBottomLabel_MouseEnter(TabBottomLabel, sender, e);
@@ -183,7 +183,7 @@ namespace DORDANOR.WinForm.SysUserPage.PageSet
             Panel BodyPanel = new Panel();
             BodyPanel.Name = TabPageItem.Name;
             BodyPanel.Dock = DockStyle.Fill;
-            // Tag true marks the body as open. CLosePage sets it to false just before removing the
+            // Tag true marks the body as open. ClosePage sets it to false just before removing the
             // panel.
             BodyPanel.Tag = true;
             ShowUserControl.Dock = DockStyle.Fill;

@@ -58,7 +58,7 @@ namespace DORDANOR.WinForm.SysUserPage.PageSet
         /// <param name="shutDownLabel">将要被关闭的Label</param>
         /// <param name="tabPageItems">标记容器</param>
         /// <param name="formItems">每个标记对应的窗体容器</param>
-        public static void CLosePage(Label shutDownLabel, Panel tabPageItems, Panel formItems)
+        public static void ClosePage(Label shutDownLabel, Panel tabPageItems, Panel formItems)
         {
             // The main console tab is recognised only by its display text, so renaming that tab
             // disables this guard.
@@ -76,14 +76,14 @@ namespace DORDANOR.WinForm.SysUserPage.PageSet
 
             // After removal the remaining tabs are repacked left to right, so no gap is left where
             // the closed tab was.
-            ChangePageLoactionAndTabIndex(tabPageItems);
+            ChangePageLocationAndTabIndex(tabPageItems);
 
             // Receives the already-removed label. Only its Name is compared, to decide whether the
             // selected tab was the one closed.
             SetMarkBackColor(shutDownLabel, tabPageItems, formItems, false);
         }
 
-        private static void ChangePageLoactionAndTabIndex(Panel tabPageItems)
+        private static void ChangePageLocationAndTabIndex(Panel tabPageItems)
         {
             int IndexAll = tabPageItems.Controls.Count;
             int Index = 0;
